@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class NarrativeNextButton : MonoBehaviour {
+
+	private GameObject gameMan;
+	private GameObject narrative;
+	private bool mouseDown;
+    private Vector3 scale;
+
+    // Use this for initialization
+    void Start()
+    {
+        // The object named Narrative must carry the Narrative component.
+        narrative = GameObject.Find("Narrative");
+        mouseDown = false;
+        scale = transform.localScale;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (!gameMan)
+        {
+            gameMan = GameObject.Find("GameManager");
+        }
+    }
+
+    void OnMouseOver () {
+        Vector3 grown = scale * 1.1f;
+        transform.localScale = grown;
+		// One press gives one Next. Holding does not repeat until OnMouseUp clears mouseDown.
+		if (Input.GetMouseButton (0) && !mouseDown) {
+            gameMan.GetComponent<ButtonClick>().PlayClick();
+			narrative.GetComponent<Narrative>().Next();
+			mouseDown = true;
+		}
+	}
+
+    void OnMouseExit()
+    {
+        transform.localScale = scale;
+    }
+
+	void OnMouseUp () {
+		mouseDown = false;
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class OutroSkipButton : MonoBehaviour {
+
+	private GameObject narrative;
+	private bool mouseDown;
+    private Vector3 scale;
+
+    // Use this for initialization
+    void Start()
+    {
+        // This finds the object named Narrative but drives its Outro component.
+        narrative = GameObject.Find("Narrative");
+        mouseDown = false;
+        scale = transform.localScale;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    void OnMouseOver()
+    {
+        Vector3 grown = scale * 1.1f;
+        transform.localScale = grown;
+        // One press gives one Skip. No click sound plays here.
+        if (Input.GetMouseButton(0) && !mouseDown)
+        {
+            narrative.GetComponent<Outro>().Skip();
+            mouseDown = true;
+        }
+    }
+
+    void OnMouseExit()
+    {
+        transform.localScale = scale;
+    }
+
+	void OnMouseUp () {
+		mouseDown = false;
+	}
+}
