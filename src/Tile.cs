@@ -125,14 +125,14 @@ public class Tile : MonoBehaviour {
 			audio.mute = false;
 		
 		// Gate, normal and end tiles are fixed in place and can't be dragged or rotated.
-		if(type == tileType.gate || type == tileType.normal || type == tileType.end)
+		if(type == tileType.gate || type == tileType.start || type == tileType.end)
 		{
 			lockedInPlace = true;
 			rigidbody.constraints = RigidbodyConstraints.FreezeRotation
 		 						  |	RigidbodyConstraints.FreezePositionX
 						          | RigidbodyConstraints.FreezePositionY
 						          | RigidbodyConstraints.FreezePositionZ;
-			if(type == tileType.normal || type == tileType.end)
+			if(type == tileType.start || type == tileType.end)
 			{
 				// The glow timer sweeps between 0.5 and 1.0 at a quarter of real time, which is
 				// about 2 s per direction. End tiles fade their green and blue channels. Normal
@@ -153,7 +153,7 @@ public class Tile : MonoBehaviour {
 					float pulseValue  = tileGlowTimer;
 					renderer.material.color = new Color( 1.0f, pulseValue, pulseValue, renderer.material.color.a );
 				}
-				if(type == tileType.normal)
+				if(type == tileType.start)
 				{
 					float pulseValue  = tileGlowTimer + 0.25f;
 					if( pulseValue > 1.0f )
