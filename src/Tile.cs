@@ -124,7 +124,7 @@ public class Tile : MonoBehaviour {
 		if( !GameObject.FindGameObjectWithTag("GameManager").GetComponent<GameManager>().muteSounds )
 			audio.mute = false;
 		
-		// Gate, normal and end tiles are fixed in place and can't be dragged or rotated.
+		// Gate, start and end tiles are fixed in place and can't be dragged or rotated.
 		if(type == tileType.gate || type == tileType.start || type == tileType.end)
 		{
 			lockedInPlace = true;
@@ -135,7 +135,7 @@ public class Tile : MonoBehaviour {
 			if(type == tileType.start || type == tileType.end)
 			{
 				// The glow timer sweeps between 0.5 and 1.0 at a quarter of real time, which is
-				// about 2 s per direction. End tiles fade their green and blue channels. Normal
+				// about 2 s per direction. End tiles fade their green and blue channels. Start
 				// tiles add 0.25 to green and cap it at 1.0, so green pulses between 0.75 and 1.0.
 				tileGlowTimer += Time.deltaTime / 4.0f * tileGlowDir;
 				if( tileGlowTimer >= 1.0f )
