@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 public partial class Level : MonoBehaviour 
 {
@@ -100,16 +101,16 @@ public partial class Level : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The devSolution and altSolution flags let each profile counter rise at most once while they
-	/// stay set.
+	/// Compares the face arrays with the solved arrays element by element. The devSolution and
+	/// altSolution flags let each profile counter rise at most once while they stay set.
 	/// </summary>
 	private void CheckForAltSolution()
 	{ 
-		if (face1Array.Equals (solved1Array) && face2Array.Equals (solved2Array) && face3Array.Equals (solved3Array) && face4Array.Equals (solved4Array) && face5Array.Equals (solved5Array) && face6Array.Equals (solved6Array) && !devSolution) {
+		if (face1Array.SequenceEqual (solved1Array) && face2Array.SequenceEqual (solved2Array) && face3Array.SequenceEqual (solved3Array) && face4Array.SequenceEqual (solved4Array) && face5Array.SequenceEqual (solved5Array) && face6Array.SequenceEqual (solved6Array) && !devSolution) {
 			GameObject.FindGameObjectWithTag("PProfile").GetComponent<PlayerProfile>().developerSolutions++;
 			devSolution = true;
 		}
-		if (!face1Array.Equals(solved1Array) || !face2Array.Equals(solved2Array) || !face3Array.Equals(solved3Array) || !face4Array.Equals(solved4Array) || !face5Array.Equals(solved5Array) || !face6Array.Equals(solved6Array))
+		if (!face1Array.SequenceEqual(solved1Array) || !face2Array.SequenceEqual(solved2Array) || !face3Array.SequenceEqual(solved3Array) || !face4Array.SequenceEqual(solved4Array) || !face5Array.SequenceEqual(solved5Array) || !face6Array.SequenceEqual(solved6Array))
 		{
 			if(!altSolution)
 			{

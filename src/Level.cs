@@ -382,6 +382,7 @@ public partial class Level : MonoBehaviour
 						if(!solved)
 						{
 							CountTiles();
+							CheckForAltSolution();
                             manager.audio.PlayOneShot(winSound);
 							// This only raises the count when it is not already past this level's
 							// build index. For example, 5 with index 5 becomes 6, but 6 with index

@@ -265,6 +265,8 @@ public class _GameSaveLoad : MonoBehaviour
 	
 	void OnApplicationQuit()
 	{	
+		Save();
+		
 		// Upload happens only on quit and only when sendData is set; Start sets it false.
 		if(sendData)
 		{
