@@ -58,6 +58,11 @@ public partial class Narrative : MonoBehaviour {
         {
             return;
         }
+        // A screen still fading out from the change before goes at once.
+        if (narrFade)
+        {
+            narrFade.renderer.enabled = false;
+        }
         narrFade = narrShow;
         currentScreen++;
         ShowScreen();
