@@ -147,6 +147,7 @@ public class MainMenu : MonoBehaviour
 		sectionMenuContainer.transform.position	= new Vector3(sectionMenuContainer.transform.position.x, OFFSCREEN, sectionMenuContainer.transform.position.z);
 		SetUpLevelButtons(section);
 		SetUpLevelMaterials(section);
+		SetUpLevelStars();
 		levelSectionIcon.GetComponent<LevelSectionIcon>().SetMaterial(section);
 		levelMenuContainer.transform.position	= new Vector3(levelMenuContainer.transform.position.x, LEVEL_Y_IN, levelMenuContainer.transform.position.z);
 		location								= 2;
@@ -277,6 +278,20 @@ public class MainMenu : MonoBehaviour
 		}
 		else if(section == 3){
 			levelButtons[3].GetComponent<LevelButton>().SetLevel(13);
+		}
+	}
+	
+	// Each slot's star shows for a level the profile holds as won (1) or opened (2)
+	private void SetUpLevelStars(){
+		int[] status = pProfile.GetComponent<PlayerProfile>().GetLevelStatus();
+		for(int i = 0; i < LEVEL_MAX; ++i){
+			int level = levelButtons[i].GetComponent<LevelButton>().GetLevel();
+			if(level > 0 && status[level - 1] != 0){
+				levelStars[i].GetComponent<LevelStar>().Show();
+			}
+			else{
+				levelStars[i].GetComponent<LevelStar>().Hide();
+			}
 		}
 	}
 	

@@ -11,6 +11,7 @@ public class SectionSlide : MonoBehaviour {
     private const float VELOCITY_MAX = 15f;
     private const float CLOSE_ENOUGH = 0.1f;
     private const float X_MOVEMENT = 8.5f;
+    private const int LAST_SECTION = 9;
 
     private float xMin;
     private float xMax;
@@ -41,6 +42,32 @@ public class SectionSlide : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
+        // The left arrow shows once the slider is past section 1, and the right arrow hides on the
+        // last section.
+        if (!leftArrow || !rightArrow)
+        {
+            leftArrow = GameObject.Find("SectionLeftArrow");
+            rightArrow = GameObject.Find("SectionRightArrow");
+        }
+        else
+        {
+            if (currentSection > 1)
+            {
+                leftArrow.GetComponent<SectionLeftArrowButton>().Activate();
+            }
+            else
+            {
+                leftArrow.GetComponent<SectionLeftArrowButton>().Deactivate();
+            }
+            if (currentSection < LAST_SECTION)
+            {
+                rightArrow.GetComponent<SectionRightArrowButton>().Activate();
+            }
+            else
+            {
+                rightArrow.GetComponent<SectionRightArrowButton>().Deactivate();
+            }
+        }
         if (ios)
         {
             float tempX = transform.position.x;
