@@ -1,0 +1,131 @@
+// Stand-in for the Unity engine, written for this project: built-in components and named placeholder assets.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Material : Object
+    {
+        Dictionary<string, Color> colors = new Dictionary<string, Color>();
+        public Texture mainTexture;
+        public Material(string name) { this.name = name; }
+        public Material(Material m) { name = m.name; colors = new Dictionary<string, Color>(m.colors); mainTexture = m.mainTexture; }
+        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
+        public Color GetColor(string p) => colors.TryGetValue(p, out var c) ? c : Color.white;
+        public void SetColor(string p, Color c) => colors[p] = c;
+    }
+    public class Texture : Object { }
+    public class Texture2D : Texture { public Texture2D(string name) { this.name = name; } }
+    public class AudioClip : Object { public AudioClip(string name) { this.name = name; } }
+    public class Font : Object { public Font(string name) { this.name = name; } }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public Material sharedMaterial;
+        [NonSerialized] internal bool ownMaterial;
+        public Material material
+        {
+            get
+            {
+                if (!ownMaterial && sharedMaterial != null) { sharedMaterial = new Material(sharedMaterial); ownMaterial = true; }
+                return sharedMaterial;
+            }
+            set { sharedMaterial = value; ownMaterial = true; }
+        }
+    }
+    public class MeshRenderer : Renderer { }
+
+    public class Collider : Component
+    {
+        public bool enabled = true;
+        public bool isTrigger;
+        internal virtual Vector3 Center => transform.position;
+        internal Vector3 Size => Vector3.Scale(size, transform.lossyScale);
+        public Vector3 size = Vector3.one;
+    }
+    public class BoxCollider : Collider
+    {
+        public Vector3 center;
+        internal override Vector3 Center => transform.TransformPoint(center);
+    }
+
+    public enum RigidbodyConstraints
+    {
+        None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14,
+        FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126
+    }
+    public class Rigidbody : Component
+    {
+        public bool isKinematic, useGravity = true;
+        public Vector3 velocity, angularVelocity;
+        public RigidbodyConstraints constraints;
+    }
+
+    public class Collision
+    {
+        public Collider collider;
+        public GameObject gameObject => collider.gameObject;
+        public Transform transform => collider.transform;
+        public Rigidbody rigidbody => collider.rigidbody;
+    }
+
+    public class Light : Behaviour
+    {
+        public Color color = Color.white;
+        public float intensity = 1;
+    }
+
+    public class ParticleEmitter : Component
+    {
+        public bool enabled = true, emit = true;
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public bool mute, loop, playOnAwake;
+        public float volume = 1;
+        public bool isPlaying { get; internal set; }
+        public void Play() { if (mute || clip == null) return; isPlaying = true; Engine.Out.WriteLine("sound: " + clip.name); }
+        public void PlayOneShot(AudioClip c) { if (!mute && c != null) Engine.Out.WriteLine("sound: " + c.name); }
+        public void PlayOneShot(AudioClip c, float v) => PlayOneShot(c);
+        public void Pause() { isPlaying = false; }
+        public void Stop() { isPlaying = false; }
+    }
+
+    [Serializable]
+    public class GUIStyleState { public Color textColor = Color.black; public Texture2D background; }
+    [Serializable]
+    public class GUIStyle
+    {
+        public GUIStyleState normal = new GUIStyleState();
+        public Font font;
+        public int fontSize;
+        public GUIStyle() { }
+        public GUIStyle(GUIStyle o) { normal = new GUIStyleState { textColor = o.normal.textColor, background = o.normal.background }; font = o.font; fontSize = o.fontSize; }
+    }
+
+    public static class GUI
+    {
+        public static Color color = Color.white;
+        public static void Label(Rect r, string text) => Engine.labels.Add(text);
+        public static void Label(Rect r, string text, GUIStyle s) => Engine.labels.Add(text);
+    }
+
+    public static class Debug
+    {
+        public static void Log(object m) => Engine.Out.WriteLine("log: " + m);
+        public static void DrawRay(Vector3 a, Vector3 d) { }
+        public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
+        public static void DrawLine(Vector3 a, Vector3 b) { }
+        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
+    }
+
+    public class WWWForm { public void AddField(string k, string v) { } }
+    public class WWW
+    {
+        public WWW(string url) { }
+        public WWW(string url, WWWForm f) { }
+    }
+}

@@ -1,0 +1,99 @@
+// Stand-in for the Unity engine, written for this project: Transform (local pose under a parent, world pose derived).
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum Space { World, Self }
+
+    public class Transform : Component, IEnumerable
+    {
+        public Vector3 localPosition;
+        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localScale = Vector3.one;
+        internal Transform _parent;
+        internal List<Transform> children = new List<Transform>();
+
+        public Transform parent
+        {
+            get => _parent;
+            set
+            {
+                Vector3 p = position, s = lossyScale; Quaternion r = rotation;
+                _parent?.children.Remove(this);
+                _parent = value;
+                value?.children.Add(this);
+                position = p; rotation = r;
+                var ps = value == null ? Vector3.one : value.lossyScale;
+                localScale = new Vector3(s.x / ps.x, s.y / ps.y, s.z / ps.z);
+            }
+        }
+        public Transform root => _parent == null ? this : _parent.root;
+        public int childCount => children.Count;
+        public Transform GetChild(int i) => children[i];
+        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
+        internal IEnumerable<Transform> All() => new[] { this }.Concat(children.ToList().SelectMany(c => c.All()));
+        public Transform Find(string path)
+        {
+            Transform t = this;
+            foreach (var n in path.Split('/')) { t = t.children.FirstOrDefault(c => c.name == n && !c.destroyed); if (t == null) return null; }
+            return t;
+        }
+        public bool IsChildOf(Transform p) => this == p || (_parent != null && _parent.IsChildOf(p));
+
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            var v = localPosition + localRotation * Vector3.Scale(localScale, p);
+            return _parent == null ? v : _parent.TransformPoint(v);
+        }
+        public Vector3 InverseTransformPoint(Vector3 w)
+        {
+            var l = (_parent == null ? w : _parent.InverseTransformPoint(w)) - localPosition;
+            l = Quaternion.Inverse(localRotation) * l;
+            return new Vector3(l.x / localScale.x, l.y / localScale.y, l.z / localScale.z);
+        }
+        public Vector3 TransformDirection(Vector3 d) => rotation * d;
+        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
+
+        public Vector3 position
+        {
+            get => _parent == null ? localPosition : _parent.TransformPoint(localPosition);
+            set => localPosition = _parent == null ? value : _parent.InverseTransformPoint(value);
+        }
+        public Quaternion rotation
+        {
+            get => _parent == null ? localRotation : _parent.rotation * localRotation;
+            set => localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value;
+        }
+        public Vector3 lossyScale => _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale);
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+        public Vector3 forward => rotation * Vector3.forward;
+        public Vector3 up => rotation * Vector3.up;
+        public Vector3 right => rotation * Vector3.right;
+
+        public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
+        {
+            if (relativeTo == Space.Self) localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
+            else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
+        }
+        public void Rotate(Vector3 euler, Space relativeTo = Space.Self)
+        {
+            var q = Quaternion.Euler(euler);
+            if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
+        }
+        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
+        public void Translate(Vector3 d, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? rotation * d : d;
+        public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
+        public void LookAt(Transform t) => LookAt(t.position);
+        public void LookAt(Vector3 p)
+        {
+            var f = (p - position).normalized;
+            if (f.sqrMagnitude == 0) return;
+            // yaw then pitch, no roll
+            float yaw = (float)System.Math.Atan2(f.x, f.z) * Mathf.Rad2Deg, pitch = -(float)System.Math.Asin(f.y) * Mathf.Rad2Deg;
+            rotation = Quaternion.Euler(pitch, yaw, 0);
+        }
+    }
+}
