@@ -6,5 +6,6 @@ public static partial class Scenes
     static void Puzzle(int index)
     {
         MainCamera();
+        PuzzleExtras(index);
     }
 }
