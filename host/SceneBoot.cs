@@ -37,7 +37,7 @@ public static partial class Scenes
         save.levelText = new GUIStyle { fontSize = 24, font = new Font("LevelFont") };
         var music = Add<AudioSource>(gm);
         music.clip = Clip("song1");
-        music.loop = music.playOnAwake = true;
+        music.playOnAwake = true;
     }
 
     // An in-game menu prefab: a quad with InGameMenu; its buttons are added by the scenes' owners.

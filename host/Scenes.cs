@@ -44,14 +44,14 @@ public static partial class Scenes
     public static Material Mat(string name) => new Material(name);
     public static Renderer Rend(GameObject g, string material, bool enabled = true)
     {
-        var r = g.AddComponent<MeshRenderer>();
+        var r = g.AddComponent<Renderer>();
         r.sharedMaterial = material == null ? null : Mat(material);
         r.enabled = enabled;
         return r;
     }
-    public static BoxCollider Box(GameObject g, bool trigger = false)
+    public static Collider Box(GameObject g, bool trigger = false)
     {
-        var c = g.AddComponent<BoxCollider>();
+        var c = g.AddComponent<Collider>();
         c.isTrigger = trigger;
         return c;
     }

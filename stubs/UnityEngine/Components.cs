@@ -15,7 +15,6 @@ namespace UnityEngine
         public void SetColor(string p, Color c) => colors[p] = c;
     }
     public class Texture : Object { }
-    public class Texture2D : Texture { public Texture2D(string name) { this.name = name; } }
     public class AudioClip : Object { public AudioClip(string name) { this.name = name; } }
     public class Font : Object { public Font(string name) { this.name = name; } }
 
@@ -34,20 +33,14 @@ namespace UnityEngine
             set { sharedMaterial = value; ownMaterial = true; }
         }
     }
-    public class MeshRenderer : Renderer { }
 
     public class Collider : Component
     {
         public bool enabled = true;
         public bool isTrigger;
-        internal virtual Vector3 Center => transform.position;
-        internal Vector3 Size => Vector3.Scale(size, transform.lossyScale);
         public Vector3 size = Vector3.one;
-    }
-    public class BoxCollider : Collider
-    {
-        public Vector3 center;
-        internal override Vector3 Center => transform.TransformPoint(center);
+        internal Vector3 Center => transform.position;
+        internal Vector3 Size => Vector3.Scale(size, transform.lossyScale);
     }
 
     public enum RigidbodyConstraints
@@ -57,7 +50,6 @@ namespace UnityEngine
     }
     public class Rigidbody : Component
     {
-        public bool isKinematic, useGravity = true;
         public Vector3 velocity, angularVelocity;
         public RigidbodyConstraints constraints;
     }
@@ -72,7 +64,6 @@ namespace UnityEngine
 
     public class Light : Behaviour
     {
-        public Color color = Color.white;
         public float intensity = 1;
     }
 
@@ -84,31 +75,26 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool mute, loop, playOnAwake;
+        public bool mute, playOnAwake;
         public float volume = 1;
         public bool isPlaying { get; internal set; }
         public void Play() { if (mute || clip == null) return; isPlaying = true; Engine.Out.WriteLine("sound: " + clip.name); }
         public void PlayOneShot(AudioClip c) { if (!mute && c != null) Engine.Out.WriteLine("sound: " + c.name); }
-        public void PlayOneShot(AudioClip c, float v) => PlayOneShot(c);
         public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
     }
 
     [Serializable]
-    public class GUIStyleState { public Color textColor = Color.black; public Texture2D background; }
+    public class GUIStyleState { public Color textColor; }
     [Serializable]
     public class GUIStyle
     {
         public GUIStyleState normal = new GUIStyleState();
         public Font font;
         public int fontSize;
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle o) { normal = new GUIStyleState { textColor = o.normal.textColor, background = o.normal.background }; font = o.font; fontSize = o.fontSize; }
     }
 
     public static class GUI
     {
-        public static Color color = Color.white;
         public static void Label(Rect r, string text) => Engine.labels.Add(text);
         public static void Label(Rect r, string text, GUIStyle s) => Engine.labels.Add(text);
     }
@@ -116,16 +102,10 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object m) => Engine.Out.WriteLine("log: " + m);
-        public static void DrawRay(Vector3 a, Vector3 d) { }
         public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
         public static void DrawLine(Vector3 a, Vector3 b) { }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
     }
 
     public class WWWForm { public void AddField(string k, string v) { } }
-    public class WWW
-    {
-        public WWW(string url) { }
-        public WWW(string url, WWWForm f) { }
-    }
+    public class WWW { public WWW(string url, WWWForm f) { } }
 }

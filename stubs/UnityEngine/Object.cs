@@ -44,7 +44,6 @@ namespace UnityEngine
             var copy = Engine.Clone(src);
             return original is Component oc ? copy.GetComponents().First(x => x.GetType() == oc.GetType()) : copy;
         }
-        public static T FindObjectOfType<T>() where T : Object => (T)(Object)Engine.Live().SelectMany(g => g.components).FirstOrDefault(c => c is T);
     }
 
     public class GameObject : Object
@@ -64,9 +63,7 @@ namespace UnityEngine
         }
         public GameObject gameObject => this;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool active { get => activeInHierarchy; set => SetActive(value); }
         public void SetActive(bool v) { bool was = activeInHierarchy; activeSelf = v; if (!was && activeInHierarchy) Engine.AwakeTree(this); }
-        public void SetActiveRecursively(bool v) { foreach (var t in transform.All()) t.gameObject.SetActive(v); }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type t)
@@ -79,10 +76,8 @@ namespace UnityEngine
         }
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
         public Component GetComponent(Type t) => components.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
         public Component[] GetComponents() => components.Where(c => !c.destroyed).ToArray();
         public T GetComponentInChildren<T>() where T : Component => (T)transform.All().Where(t => t.gameObject.activeInHierarchy).Select(t => t.gameObject.GetComponent(typeof(T))).FirstOrDefault(c => c != null);
-        public T[] GetComponentsInChildren<T>() where T : Component => transform.All().SelectMany(t => t.gameObject.components.OfType<T>()).ToArray();
 
         public Renderer renderer => GetComponent<Renderer>();
         public AudioSource audio => GetComponent<AudioSource>();
@@ -91,7 +86,6 @@ namespace UnityEngine
         public Collider collider => GetComponent<Collider>();
         public ParticleEmitter particleEmitter => GetComponent<ParticleEmitter>();
         public Camera camera => GetComponent<Camera>();
-        public bool CompareTag(string t) => tag == t;
 
         public static GameObject Find(string path)
         {
@@ -107,7 +101,6 @@ namespace UnityEngine
             return best;
         }
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
@@ -127,11 +120,7 @@ namespace UnityEngine
         public ParticleEmitter particleEmitter => go.particleEmitter;
         public Camera camera => go.camera;
         public T GetComponent<T>() where T : Component => go.GetComponent<T>();
-        public Component GetComponent(Type t) => go.GetComponent(t);
-        public Component GetComponent(string t) => go.GetComponent(t);
         public T GetComponentInChildren<T>() where T : Component => go.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() where T : Component => go.GetComponentsInChildren<T>();
-        public bool CompareTag(string t) => go.tag == t;
     }
 
     public class Behaviour : Component
@@ -143,7 +132,6 @@ namespace UnityEngine
     {
         [NonSerialized] internal bool started;
         [NonSerialized] internal HashSet<string> failed;
-        public void print(object m) => Debug.Log(m);
     }
 
     public sealed class SerializeField : Attribute { }

@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         public static float deltaTime => 1f / 60f;
         public static float time { get; internal set; }
-        public static int frameCount { get; internal set; }
     }
 
     public static class Screen
@@ -24,9 +23,7 @@ namespace UnityEngine
         public static string loadedLevelName { get; internal set; } = "";
         public static string dataPath { get; set; } = Path.Combine(Directory.GetCurrentDirectory(), "Data");
         public static void LoadLevel(int n) { Engine.pendingLoad = n; }
-        public static void LoadLevel(string name) { Engine.pendingLoad = Engine.SceneIndex(name); }
         public static void OpenURL(string url) => Engine.Out.WriteLine("url: " + url);
-        public static void Quit() { Engine.quitRequested = true; }
     }
 
     public enum KeyCode
@@ -60,7 +57,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60, nearClipPlane = 0.3f;
+        const float fieldOfView = 60, nearClipPlane = 0.3f;
         public static Camera main { get { var g = GameObject.FindGameObjectWithTag("MainCamera"); return g == null ? null : g.camera; } }
         public static Camera mainCamera => main;
         float TanH => (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
@@ -89,16 +86,12 @@ namespace UnityEngine
         public float distance;
         public Collider collider;
         public Transform transform => collider == null ? null : collider.transform;
-        public Rigidbody rigidbody => collider == null ? null : collider.rigidbody;
     }
 
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity);
         public static bool Raycast(Ray ray, out RaycastHit hit, float dist) => Raycast(ray.origin, ray.direction, out hit, dist);
         public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit hit) => Raycast(o, d, out hit, float.PositiveInfinity);
-        public static bool Raycast(Vector3 o, Vector3 d, float dist) => Raycast(o, d, out _, dist);
-        public static bool Raycast(Vector3 o, Vector3 d) => Raycast(o, d, out _, float.PositiveInfinity);
         public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit hit, float dist)
         {
             hit = default; d = d.normalized; float best = dist;

@@ -5,8 +5,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum Space { World, Self }
-
     public class Transform : Component, IEnumerable
     {
         public Vector3 localPosition;
@@ -30,8 +28,6 @@ namespace UnityEngine
             }
         }
         public Transform root => _parent == null ? this : _parent.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
         internal IEnumerable<Transform> All() => new[] { this }.Concat(children.ToList().SelectMany(c => c.All()));
         public Transform Find(string path)
@@ -40,7 +36,6 @@ namespace UnityEngine
             foreach (var n in path.Split('/')) { t = t.children.FirstOrDefault(c => c.name == n && !c.destroyed); if (t == null) return null; }
             return t;
         }
-        public bool IsChildOf(Transform p) => this == p || (_parent != null && _parent.IsChildOf(p));
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -53,8 +48,6 @@ namespace UnityEngine
             l = Quaternion.Inverse(localRotation) * l;
             return new Vector3(l.x / localScale.x, l.y / localScale.y, l.z / localScale.z);
         }
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
 
         public Vector3 position
         {
@@ -73,27 +66,7 @@ namespace UnityEngine
         public Vector3 up => rotation * Vector3.up;
         public Vector3 right => rotation * Vector3.right;
 
-        public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
-        {
-            if (relativeTo == Space.Self) localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
-            else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-        }
-        public void Rotate(Vector3 euler, Space relativeTo = Space.Self)
-        {
-            var q = Quaternion.Euler(euler);
-            if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
-        }
-        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
-        public void Translate(Vector3 d, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? rotation * d : d;
-        public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
-        public void LookAt(Transform t) => LookAt(t.position);
-        public void LookAt(Vector3 p)
-        {
-            var f = (p - position).normalized;
-            if (f.sqrMagnitude == 0) return;
-            // yaw then pitch, no roll
-            float yaw = (float)System.Math.Atan2(f.x, f.z) * Mathf.Rad2Deg, pitch = -(float)System.Math.Asin(f.y) * Mathf.Rad2Deg;
-            rotation = Quaternion.Euler(pitch, yaw, 0);
-        }
+        public void Rotate(Vector3 axis, float angle) => localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
+        public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
     }
 }
