@@ -91,7 +91,7 @@ namespace UnityEngine
         {
             var parts = path.Trim('/').Split('/');
             GameObject best = null;
-            foreach (var g in Engine.Live())
+            foreach (var g in Engine.Scene())
             {
                 if (g.name != parts[^1] || !g.activeInHierarchy) continue;
                 var t = g.transform.parent; bool ok = true;
@@ -101,7 +101,7 @@ namespace UnityEngine
             return best;
         }
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Scene().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
     public class Component : Object
