@@ -77,10 +77,11 @@ namespace UnityEngine
         public AudioClip clip;
         public bool mute, playOnAwake;
         public float volume = 1;
-        public bool isPlaying { get; internal set; }
-        public void Play() { if (mute || clip == null) return; isPlaying = true; Engine.Out.WriteLine("sound: " + clip.name); }
+        [NonSerialized] bool playing;
+        public bool isPlaying => playing;
+        public void Play() { if (mute || clip == null) return; playing = true; Engine.Out.WriteLine("sound: " + clip.name); }
         public void PlayOneShot(AudioClip c) { if (!mute && c != null) Engine.Out.WriteLine("sound: " + c.name); }
-        public void Pause() { isPlaying = false; }
+        public void Pause() { playing = false; }
     }
 
     [Serializable]
