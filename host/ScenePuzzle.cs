@@ -26,8 +26,11 @@ public static partial class Scenes
         Box(back);
 
         level.facePrefab = FacePrefab();
-        level.tile = Prefab(Obj("Tracker"));
-        Add<Tile>(level.tile);
+        // The three trackers Level walks with: tiles kept out of sight, untagged and without a collider.
+        level.tile = TilePrefab("Tracker");
+        level.tile.tag = "Untagged";
+        level.tile.renderer.enabled = false;
+        level.tile.collider.enabled = false;
         level.winSound = Clip("win");
         PuzzleExtras(index);
     }
