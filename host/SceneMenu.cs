@@ -30,7 +30,9 @@ public static partial class Scenes
         Add<MenuPlayLevelOne>(MenuButton("PlayLevelOne", main, 0, -6));
         Add<OpenWebPageButton>(MenuButton("WebButton", main, -5, -7.5f)).url = "http://www.example.com/cube";
         // Text children sit at the edge of their buttons, so their positions show the buttons' scale.
-        Add<StoryButton>(Obj("Text", MenuButton("StoryButton", main, 5, -7.5f), new Vector3(0.5f, 0, 0)).transform.parent.gameObject);
+        var story = MenuButton("StoryButton", main, 5, -7.5f);
+        Add<StoryButton>(story);
+        Obj("Text", story, new Vector3(0.5f, 0, 0));
         Add<UnlockAllLevelsButton>(MenuButton("UnlockAllLevels", main, -6, -8.5f, 0, null, true, 1, 0.5f));
         Add<MaxSaveData>(MenuButton("MaxSaveData", main, 6, -8.5f, 0, null, true, 1, 0.5f));
         var fade = Obj("MainMenuFade", main, new Vector3(0, -MenuY, -9), new Vector3(2, 2, 1));
