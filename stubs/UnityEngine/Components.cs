@@ -36,7 +36,8 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public bool enabled = true;
+        bool on = true;
+        public bool enabled { get => on; set { on = value; Engine.version++; } }
         public bool isTrigger;
         public Vector3 size = Vector3.one;
         internal Vector3 Center => transform.position;

@@ -60,10 +60,11 @@ namespace UnityEngine
             this.name = name;
             components.Add(new Transform { gameObject = this });
             Engine.objects.Add(this);
+            Engine.version++;
         }
         public GameObject gameObject => this;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public void SetActive(bool v) { bool was = activeInHierarchy; activeSelf = v; if (!was && activeInHierarchy) Engine.AwakeTree(this); }
+        public void SetActive(bool v) { Engine.version++; bool was = activeInHierarchy; activeSelf = v; if (!was && activeInHierarchy) Engine.AwakeTree(this); }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type t)
@@ -71,6 +72,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(t);
             c.gameObject = this;
             components.Add(c);
+            Engine.version++;
             if (!Engine.deferAwake && activeInHierarchy) Engine.Awake(c);
             return c;
         }

@@ -58,7 +58,15 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         const float fieldOfView = 60, nearClipPlane = 0.3f;
-        public static Camera main { get { var g = GameObject.FindGameObjectWithTag("MainCamera"); return g == null ? null : g.camera; } }
+        static GameObject found;
+        public static Camera main
+        {
+            get
+            {
+                if (!(found && found.tag == "MainCamera" && found.activeInHierarchy && !Engine.IsPrefab(found))) found = GameObject.FindGameObjectWithTag("MainCamera");
+                return found == null ? null : found.camera;
+            }
+        }
         public static Camera mainCamera => main;
         float TanH => (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
         public Vector3 WorldToScreenPoint(Vector3 p)

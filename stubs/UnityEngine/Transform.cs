@@ -7,9 +7,22 @@ namespace UnityEngine
 {
     public class Transform : Component, IEnumerable
     {
-        public Vector3 localPosition;
-        public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
+        // Every change of a local pose or a parent bumps moves; world values are kept until it moves on.
+        internal static int moves;
+        Vector3 lp, ls = Vector3.one, wp, wls;
+        Quaternion lr = Quaternion.identity, wr;
+        int worldAt = -1;
+        public Vector3 localPosition { get => lp; set { lp = value; moves++; } }
+        public Quaternion localRotation { get => lr; set { lr = value; moves++; } }
+        public Vector3 localScale { get => ls; set { ls = value; moves++; } }
+        void World()
+        {
+            if (worldAt == moves) return;
+            wp = _parent == null ? lp : _parent.TransformPoint(lp);
+            wr = _parent == null ? lr : _parent.rotation * lr;
+            wls = _parent == null ? ls : Vector3.Scale(_parent.lossyScale, ls);
+            worldAt = moves;
+        }
         internal Transform _parent;
         internal List<Transform> children = new List<Transform>();
 
@@ -21,6 +34,8 @@ namespace UnityEngine
                 Vector3 p = position, s = lossyScale; Quaternion r = rotation;
                 _parent?.children.Remove(this);
                 _parent = value;
+                moves++;
+                Engine.version++;
                 value?.children.Add(this);
                 position = p; rotation = r;
                 var ps = value == null ? Vector3.one : value.lossyScale;
@@ -51,15 +66,15 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get => _parent == null ? localPosition : _parent.TransformPoint(localPosition);
+            get { World(); return wp; }
             set => localPosition = _parent == null ? value : _parent.InverseTransformPoint(value);
         }
         public Quaternion rotation
         {
-            get => _parent == null ? localRotation : _parent.rotation * localRotation;
+            get { World(); return wr; }
             set => localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value;
         }
-        public Vector3 lossyScale => _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale);
+        public Vector3 lossyScale { get { World(); return wls; } }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
