@@ -30,6 +30,7 @@ public static partial class Scenes
         level.tile = TilePrefab("Tracker");
         level.tile.tag = "Untagged";
         level.tile.renderer.enabled = false;
+        level.tile.transform.Find("Glow").renderer.enabled = false;
         level.tile.collider.enabled = false;
         level.winSound = Clip("win");
         PuzzleExtras(index);

@@ -82,6 +82,8 @@ public class Tile : MonoBehaviour {
 		slidePos = transform.position;
 		if(type == tileType.warp)
 			ColorWarp();
+		glow = GetComponentInChildren<CustomGlow>().gameObject;
+		ColorGlow();
 		adjustedLocation = 0;
 		warped = false;
 		velocity = Vector3.zero;
