@@ -23,13 +23,13 @@ public partial class Narrative : MonoBehaviour {
             }
         }
 
-        if (narrFade && !Fade(narrFade, -1f))
+        if (narrFade && !Fade(narrFade, -SCREEN_FADE_TIME_FACTOR))
         {
             narrFade.renderer.enabled = false;
             narrFade = null;
         }
 
-        if (fadeIn && !Fade(narrShow, 1f))
+        if (fadeIn && !Fade(narrShow, SCREEN_FADE_TIME_FACTOR))
         {
             fadeIn = false;
             // The buttons show once the first screen is in.
@@ -81,13 +81,13 @@ public partial class Narrative : MonoBehaviour {
     }
 
     /// <summary>
-    /// Moves the screen's alpha one frame in the given direction, as MainMenuFade fades. Returns
-    /// false once the alpha has reached 0 or 1.
+    /// Moves the screen's alpha one frame at rate per second, as MainMenuFade fades. Returns false
+    /// once the alpha has reached 0 or 1. The outro fades its screens with it too.
     /// </summary>
-    bool Fade(GameObject screen, float direction)
+    public static bool Fade(GameObject screen, float rate)
     {
         Color col = screen.renderer.material.color;
-        float alpha = Mathf.Clamp(col.a + direction * Time.deltaTime * SCREEN_FADE_TIME_FACTOR, 0f, 1f);
+        float alpha = Mathf.Clamp(col.a + rate * Time.deltaTime, 0f, 1f);
         screen.renderer.material.color = new Color(col.r, col.g, col.b, alpha);
         return alpha > 0f && alpha < 1f;
     }

@@ -23,13 +23,13 @@ public partial class Outro : MonoBehaviour {
             }
         }
 
-        if (narrFade && !Fade(narrFade, -1f))
+        if (narrFade && !Narrative.Fade(narrFade, -SCREEN_FADE_TIME_FACTOR))
         {
             narrFade.renderer.enabled = false;
             narrFade = null;
         }
 
-        if (fadeIn && !Fade(narrShow, 1f))
+        if (fadeIn && !Narrative.Fade(narrShow, SCREEN_FADE_TIME_FACTOR))
         {
             fadeIn = false;
         }
@@ -76,17 +76,5 @@ public partial class Outro : MonoBehaviour {
         pause = true;
         screenSwitchTimer = SCREEN_SWITCH_TIME;
         playerProfile.GetComponent<PlayerProfile>().SetCurrentNarrScreen(currentScreen);
-    }
-
-    /// <summary>
-    /// Moves the screen's alpha one frame in the given direction, as MainMenuFade fades. Returns
-    /// false once the alpha has reached 0 or 1.
-    /// </summary>
-    bool Fade(GameObject screen, float direction)
-    {
-        Color col = screen.renderer.material.color;
-        float alpha = Mathf.Clamp(col.a + direction * Time.deltaTime * SCREEN_FADE_TIME_FACTOR, 0f, 1f);
-        screen.renderer.material.color = new Color(col.r, col.g, col.b, alpha);
-        return alpha > 0f && alpha < 1f;
     }
 }
