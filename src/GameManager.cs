@@ -201,6 +201,7 @@ public class GameManager : MonoBehaviour
 		if (Input.GetKey(KeyCode.Escape) && !escMenu.GetComponent<InGameMenu>().active)
 		{
 			escMenu.GetComponent<InGameMenu>().Activate();
+			SetTimerStop(true);
 		}
 		// Build indexes 0 to 3 are not treated as puzzles here; there the clock is reset every
 		// frame instead of the win delay running.
