@@ -39,6 +39,7 @@ public class ToolTip : MonoBehaviour {
 			{
 				tip.renderer.enabled = true;
 				currentTip = 1;
+				currentTipName = tip.name;
 			}
 		}
 		
