@@ -31,7 +31,7 @@ public static partial class Scenes
         var esc = man.escMenuPFB = Menu("EscMenu");
         MenuButton<ButtonGUIReturn>(esc, "Return", 0);
         MenuButton<ButtonHelp>(esc, "Help", 1);
-        MenuButton<ButtonMainMenu>(esc, "MainMenu", 2);
+        MenuButton<ButtonMainMenu>(esc, "MainMenuButton", 2); // not "MainMenu": the main menu scene's scripts find that name
         MenuButton<ButtonRestart>(esc, "Restart", 3);
         var win = man.winMenuPFB = Menu("WinMenu");
         MenuButton<ButtonNext>(win, "Next", 0);

@@ -38,7 +38,7 @@ public class PlayTests
     public void EscMenuStopsTheClockReturnsRestartsAndLeaves()
     {
         var o = Harness.Run(Fail + "load 5\nwait 2\nkey Escape\nframes 1\nkeyup Escape\nwait 2\nlook\n" + Click("EscMenu(Clone)/Return")
-            + "wait 1.5\nlook\n" + Click("Esc") + Click("EscMenu(Clone)/Restart") + "frames 2\n" + Click("Esc") + Click("EscMenu(Clone)/MainMenu"));
+            + "wait 1.5\nlook\n" + Click("Esc") + Click("EscMenu(Clone)/Restart") + "frames 2\n" + Click("Esc") + Click("EscMenu(Clone)/MainMenuButton"));
         var p = o.Split("sound: click");
         Assert.Contains("visible: Main Camera/EscMenu(Clone)/Help", p[0]);
         Assert.Contains("label: 0:01", p[0]);
