@@ -88,7 +88,6 @@ public partial class Level : MonoBehaviour
 			}
 			
 			previous.locationID = current.locationID;
-			previous.tileID = current.tileID;
 			current.locationID = next;
 			current.tileID = getTileIDFromArray(next);
 			AdjustIDForColor();
