@@ -66,12 +66,7 @@ public static partial class Scenes
 
     // A menu button: rows from the top of the menu, a little in front of it (the menu is scaled 0.5 × 0.4 × 0.01).
     static void MenuButton<T>(GameObject menu, string name, int row) where T : Component
-    {
-        var b = Obj(name, menu, new Vector3(0, 0.3f - 0.2f * row, -1), new Vector3(0.6f, 0.15f, 1));
-        Rend(b, name);
-        Box(b);
-        Add<T>(b);
-    }
+        => Add<T>(Clickable(name, menu, new Vector3(0, 0.3f - 0.2f * row, -1), new Vector3(0.6f, 0.15f, 1)));
 
     // A help: hidden screens and its Next and Play buttons (named as their scripts) below them. Its local
     // x-z plane faces the camera once GameManager turns it; the level 3–5 helps are scene objects.
@@ -82,10 +77,7 @@ public static partial class Scenes
         foreach (var s in screens) Rend(Obj(s, h, null, new Vector3(0.5f, 0.01f, 0.4f)), s, false);
         foreach (var (bt, x) in new[] { (typeof(TNext), -0.1f), (typeof(TPlay), 0.1f) })
         {
-            var b = Obj(bt.Name, h, new Vector3(x, -0.01f, 0.12f), new Vector3(0.08f, 0.01f, 0.04f));
-            Rend(b, bt.Name);
-            Box(b);
-            b.AddComponent(bt);
+            Clickable(bt.Name, h, new Vector3(x, -0.01f, 0.12f), new Vector3(0.08f, 0.01f, 0.04f)).AddComponent(bt);
         }
         return h;
     }

@@ -9,14 +9,8 @@ public static partial class Scenes
         "SmarterThanDevelopers", "WaySmarterThanDevelopers", "MasterMind", "NeverGiveUp", "Frenzy", "Manic", "Dedication",
         "TryTryAgain", "StuckWithIt" };
 
-    // A clickable quad: collider and a renderer with a material of its own name (unless given).
     static GameObject MenuButton(string name, GameObject parent, float x, float y, float z = 0, string mat = null, bool shown = true, float sx = 1.5f, float sy = 1)
-    {
-        var g = Obj(name, parent, new Vector3(x, y, z), new Vector3(sx, sy, 0.1f));
-        Rend(g, mat ?? name, shown);
-        Box(g);
-        return g;
-    }
+        => Clickable(name, parent, new Vector3(x, y, z), new Vector3(sx, sy, 0.1f), mat, shown);
 
     static void MainMenu()
     {

@@ -33,17 +33,11 @@ public static partial class Scenes
         level.tile.transform.Find("Glow").renderer.enabled = false;
         level.tile.collider.enabled = false;
         level.winSound = Clip("win");
-        PuzzleExtras(index);
+        PuzzleExtras(index, cam);
     }
 
-    static GameObject Button<T>(string name, GameObject parent, Vector3 localPos) where T : Component
-    {
-        var b = Obj(name, parent, localPos, new Vector3(0.1f, 0.05f, 0.01f));
-        Rend(b, name);
-        Box(b);
-        Add<T>(b);
-        return b;
-    }
+    static void Button<T>(string name, GameObject parent, Vector3 localPos) where T : Component
+        => Add<T>(Clickable(name, parent, localPos, new Vector3(0.1f, 0.05f, 0.01f)));
 
     // A face: the slots "1" … "16" (Point) at x = 0.225 − 0.15·c, z = −0.225 + 0.15·r, Border
     // triggers round the grid, and the tile and fill prefabs Face instantiates.

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    static void PuzzleExtras(int index)
+    static void PuzzleExtras(int index, GameObject cam)
     {
         if (index == 13) Help<Level3Help, Level3HelpNextButton, Level3HelpPlayButton>("Level3Help", "Level3Screen1");
         if (index == 14) Help<Level4Help, Level4HelpNextButton, Level4HelpPlayButton>("Level4Help", "Level4Screen1");
@@ -11,17 +11,11 @@ public static partial class Scenes
 
         // The tip panel rides on the camera, right of the cube: four tips (hidden until ToolTip shows
         // the first), Next below them and Exit at their corner.
-        var cam = GameObject.Find("Main Camera");
         var tip = Obj("ToolTip", cam, new Vector3(0.5f, 0.1f, 1));
         Add<ToolTip>(tip).active = true;
-        var next = Obj("ToolTipNext", tip, new Vector3(0, -0.1f, 0), new Vector3(0.08f, 0.04f, 0.01f));
-        Rend(next, "ToolTipNext", false);
-        Box(next);
-        Add<ToolTipNext>(next);
-        var exit = Obj("ToolTipExit", tip, new Vector3(0.12f, 0.08f, 0), new Vector3(0.04f, 0.04f, 0.01f));
+        Add<ToolTipNext>(Clickable("ToolTipNext", tip, new Vector3(0, -0.1f, 0), new Vector3(0.08f, 0.04f, 0.01f), null, false));
+        var exit = Clickable("ToolTipExit", tip, new Vector3(0.12f, 0.08f, 0), new Vector3(0.04f, 0.04f, 0.01f));
         exit.tag = "ToolTipExit";
-        Rend(exit, "ToolTipExit");
-        Box(exit);
         Add<ToolTipExit>(exit);
         for (int i = 1; i <= 4; i++)
         {
@@ -31,9 +25,7 @@ public static partial class Scenes
         }
 
         // A hidden hint spot: hovering it shows it and its text.
-        var awaken = Obj("ToolTipAwaken", cam, new Vector3(0.5f, -0.15f, 1), new Vector3(0.06f, 0.06f, 0.01f));
-        Rend(awaken, "ToolTipAwaken", false);
-        Box(awaken);
+        var awaken = Clickable("ToolTipAwaken", cam, new Vector3(0.5f, -0.15f, 1), new Vector3(0.06f, 0.06f, 0.01f), null, false);
         var text = Prefab(Obj("ToolTipAwakenText", null, null, new Vector3(0.2f, 0.08f, 0.01f)));
         Rend(text, "ToolTipAwakenText");
         Add<ToolTipAwaken>(awaken).Text = text;

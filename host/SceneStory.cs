@@ -25,13 +25,7 @@ public static partial class Scenes
     // The object named Narrative covers the slide (the buttons find it by that name).
     static GameObject Slide() => Obj("Narrative", null, Vector3.zero, new Vector3(15, 11, 0.1f));
 
-    static GameObject StoryButton(string name, float x, float y)
-    {
-        var b = Obj(name, null, new Vector3(x, y, -1), new Vector3(1.5f, 0.6f, 0.1f));
-        Rend(b, name);
-        Box(b);
-        return b;
-    }
+    static GameObject StoryButton(string name, float x, float y) => Clickable(name, null, new Vector3(x, y, -1), new Vector3(1.5f, 0.6f, 0.1f));
 
     // Each screen: a quad over the slide, renderer off until the script shows it.
     static void Screens(string prefix, int count)

@@ -55,6 +55,14 @@ public static partial class Scenes
         c.isTrigger = trigger;
         return c;
     }
+    // A clickable quad: a collider and a renderer with a material of its own name unless given.
+    public static GameObject Clickable(string name, GameObject parent, Vector3 localPos, Vector3 scale, string material = null, bool shown = true)
+    {
+        var g = Obj(name, parent, localPos, scale);
+        Rend(g, material ?? name, shown);
+        Box(g);
+        return g;
+    }
     public static GameObject Prefab(GameObject g) { Engine.MakePrefab(g); return g; }
     public static AudioClip Clip(string name) => new AudioClip(name);
     public static GameObject MainCamera(Vector3? pos = null, Vector3? euler = null)
