@@ -73,6 +73,10 @@ public class LevelButton : MonoBehaviour {
 	void OnMouseExit()
     {		
     	transform.localScale = scale;
+    	if (locked)
+    	{
+    		gameMan.GetComponent<GameManager>().DeactivateLevelPurchaseFullGame();
+    	}
     }
     
     public void SetLevel(int inLevel)

@@ -85,6 +85,10 @@ public class SectionMiniSelect : MonoBehaviour {
         {
             transform.localScale = scale;
         }
+        if (locked)
+        {
+            gameMan.GetComponent<GameManager>().DeactivateSectionPurchaseFullGame();
+        }
 	}
 
 	/// <summary>

@@ -64,6 +64,10 @@ public class SectionSelect : MonoBehaviour {
     {
 		// Resetting unconditionally is harmless, because locked tiles never grew.
 		transform.localScale = scale;
+		if (locked)
+		{
+			gameMan.GetComponent<GameManager>().DeactivateSectionPurchaseFullGame();
+		}
     }
 
 	/// <summary>

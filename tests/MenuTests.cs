@@ -15,16 +15,17 @@ public class MenuTests
         Assert.Contains("visible: MainMenuContainer/PlayButton", parts[1]);
     }
 
-    [Fact] // job 6, with a locked section
+    [Fact] // job 6, with a locked section whose notice hides when the pointer leaves
     public void OpenSectionsShowTheirLevelsLockedOneShowsPurchase()
     {
         var o = Harness.Run(Play + Click("Section1") + "show LevelSectionIcon\n" + Click("LevelMenuContainer/BackButton")
             + Click("MiniSection3") + "wait 2\n" + Click("SectionRightArrow") + "wait 2\n" + "show SectionPurchaseFullGame\n"
-            + Click("Section4") + "show SectionPurchaseFullGame\nshow LevelMenuContainer\n");
+            + Click("Section4") + "show SectionPurchaseFullGame\nshow LevelMenuContainer\nhover\nframes 1\nshow SectionPurchaseFullGame\n");
+        var parts = o.Split("renderer: enabled SectionPurchaseFullGame");
         Assert.Contains("renderer: enabled SectionIcon1", o);
-        Assert.Contains("renderer: disabled SectionPurchaseFullGame", o);
-        Assert.Contains("renderer: enabled SectionPurchaseFullGame", o);
-        Assert.Contains("position: (0, 100, 0)", o);
+        Assert.Contains("renderer: disabled SectionPurchaseFullGame", parts[0]);
+        Assert.Contains("position: (0, 100, 0)", parts[1]);
+        Assert.Contains("renderer: disabled SectionPurchaseFullGame", parts[1]);
     }
 
     [Fact] // job 7
