@@ -17,13 +17,17 @@ public class CustomGlow : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Each flag puts its material on once and is then cleared, so the copy that the tint
+		// below makes is not made anew every frame.
 		if (purpleOn) {
 			renderer.material = purpGlow;		
+			purpleOn = false;
 		}
 
 		// Checked after purple, so green wins when both flags are set.
 		if (greenOn) {
 			renderer.material = greenGlow;		
+			greenOn = false;
 		}
 
 		if (!decreasing){

@@ -896,8 +896,8 @@ public class Face : MonoBehaviour{
 
 		if(moving){
 			// locationID is 1-based, starting at 1 to match the slot names. stateArray is indexed
-			// from 0.
-			int i = currentTile.GetComponent<Tile>().locationID;
+			// from 0, so i is the tile's slot index.
+			int i = currentTile.GetComponent<Tile>().locationID - 1;
 			int locationID = 0;
 			RaycastHit hit;
 

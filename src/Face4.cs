@@ -92,9 +92,8 @@ public class Face4 : MonoBehaviour {
 				// 7. Find needs a child with that exact name or trans is null.
 				value += x;
 				trans = transform.Find(value).transform; 
-				// Uses the slot's x and z but the face's own y, lifted 0.006 on z so the tile sits
-				// just above the slot.
-				Vector3 temp = new Vector3(trans.position.x, transform.position.y, trans.position.z + 0.006f);
+				// Uses the slot's position, lifted 0.006 on z so the tile sits just above the slot.
+				Vector3 temp = new Vector3(trans.position.x, trans.position.y, trans.position.z + 0.006f);
 				// Reset on every slot so codes ending in 0 get no turn instead of the previous
 				// tile's angle.
 				degreeTurned = 0;
@@ -415,14 +414,12 @@ public class Face4 : MonoBehaviour {
 		if(Input.GetMouseButton(0)) //left click
 		{
 			RaycastHit hit;
-			// Rays reach 100 units; on a miss currentTile keeps its earlier value.
+			// Rays reach 100 units; only a hit picks a tile and starts a move.
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 100)) 
 			{
 				currentTile = hit.transform.gameObject;
+				moving = true;
 			}
-			// Set even when the ray hits nothing, so a later moveTile uses whatever tile was
-			// picked before.
-			moving = true;
 		}
 	}
 	void moveTile()
@@ -432,7 +429,7 @@ public class Face4 : MonoBehaviour {
 			// currentTile must carry a Tile component, otherwise GetComponent returns null and
 			// this line throws.
 			int trueLocationID = currentTile.GetComponent<Tile>().locationID;
-			// Stays 0 when the ray misses, so the code is then written into cell 0.
+			// Stays 0 when the ray misses, and then nothing moves.
 			int potentialLocationID = 0;
 			
 			RaycastHit hit;
@@ -441,9 +438,14 @@ public class Face4 : MonoBehaviour {
 				// The object under the cursor must carry a Tile component.
 				potentialLocationID = hit.transform.gameObject.GetComponent<Tile>().locationID;
 			}
-			// Copy before clearing; if both IDs are equal the clear wipes the tile's own code.
-			stateArray[potentialLocationID] = stateArray[trueLocationID];
-			stateArray[trueLocationID] = 0;
+			// locationIDs are 1-based slot numbers and stateArray is indexed from 0. Copy before
+			// clearing; a tile dropped on its own slot keeps its code.
+			if(potentialLocationID != 0 && potentialLocationID != trueLocationID)
+			{
+				stateArray[potentialLocationID - 1] = stateArray[trueLocationID - 1];
+				stateArray[trueLocationID - 1] = 0;
+			}
+			moving = false;
 		}
 	}
 }

@@ -51,10 +51,10 @@ public class GridTest : MonoBehaviour {
 		
 	}
 
-	void OnMouseDown()
+	void OnMouseOver()
 	{
-		// A right click rotates the tile by 90 degrees at most once every 3 seconds; any click
-		// still records the drag offset below.
+		// A right click over the tile rotates it by 90 degrees at most once every 3 seconds.
+		// OnMouseDown comes for the left button only.
 		if(Input.GetMouseButton(1) && rotateTimer < 0) //right mouse button
 		{
 			Debug.Log("rotating");
@@ -62,8 +62,10 @@ public class GridTest : MonoBehaviour {
 			rotateTimer = 3.0f;
 			turnable = false;
 		}
+	}
 
-
+	void OnMouseDown()
+	{
 		screenPoint = Camera.main.WorldToScreenPoint(transform.position);
 		// The offset between the tile and the cursor keeps the tile from jumping to the cursor
 		// when a drag begins.

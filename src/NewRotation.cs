@@ -84,6 +84,10 @@ public class NewRotation : MonoBehaviour {
                 transform.position = position;
             }
         }
+        else
+        {
+            rotating = false;
+        }
 	}
 	
 	/// <summary>
