@@ -15,7 +15,7 @@ public partial class Level : MonoBehaviour
 
         // Board cells are indexed so that ±12 moves one column and ±1 moves one row, which
         // suggests 12 cells per column. A marker on an edge whose facing points off the board
-        // makes the neighbour lookup below throw IndexOutOfRangeException.
+        // reads its neighbour through getTileIDFromArray, which wraps the index.
         for (int circuit = 0; circuit < worldArray.Length; circuit++)
         {
 
@@ -32,7 +32,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().tileID = worldArray[circuit];
                     currentTile.GetComponent<Tile>().color = tileColor.basic;
                     nextTile.GetComponent<Tile>().locationID = circuit + 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit + 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit + 12);
                     currentTile.GetComponent<Tile>().color = tileColor.basic;
                     // previousTile is seeded with the start cell itself, so the first step of the
                     // check sees no real predecessor.
@@ -70,7 +70,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().tileID = worldArray[circuit];
                     currentTile.GetComponent<Tile>().color = tileColor.basic;
                     nextTile.GetComponent<Tile>().locationID = circuit - 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit - 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit - 12);
                     currentTile.GetComponent<Tile>().color = tileColor.basic;
                     previousTile.GetComponent<Tile>().locationID = currentTile.GetComponent<Tile>().locationID;
                     previousTile.GetComponent<Tile>().tileID = currentTile.GetComponent<Tile>().tileID;
@@ -101,7 +101,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().color = tileColor.purple;
 
                     nextTile.GetComponent<Tile>().locationID = circuit + 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit + 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit + 12);
                     currentTile.GetComponent<Tile>().color = tileColor.purple;
                     previousTile.GetComponent<Tile>().locationID = currentTile.GetComponent<Tile>().locationID;
                     previousTile.GetComponent<Tile>().tileID = currentTile.GetComponent<Tile>().tileID;
@@ -130,7 +130,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().color = tileColor.purple;
 
                     nextTile.GetComponent<Tile>().locationID = circuit - 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit - 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit - 12);
                     currentTile.GetComponent<Tile>().color = tileColor.purple;
                     previousTile.GetComponent<Tile>().locationID = currentTile.GetComponent<Tile>().locationID;
                     previousTile.GetComponent<Tile>().tileID = currentTile.GetComponent<Tile>().tileID;
@@ -164,7 +164,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().color = tileColor.blue;
 
                     nextTile.GetComponent<Tile>().locationID = circuit + 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit + 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit + 12);
                     currentTile.GetComponent<Tile>().color = tileColor.blue;
                     previousTile.GetComponent<Tile>().locationID = currentTile.GetComponent<Tile>().locationID;
                     previousTile.GetComponent<Tile>().tileID = currentTile.GetComponent<Tile>().tileID;
@@ -193,7 +193,7 @@ public partial class Level : MonoBehaviour
                     currentTile.GetComponent<Tile>().color = tileColor.blue;
 
                     nextTile.GetComponent<Tile>().locationID = circuit - 12;
-                    nextTile.GetComponent<Tile>().tileID = worldArray[circuit - 12];
+                    nextTile.GetComponent<Tile>().tileID = getTileIDFromArray(circuit - 12);
                     currentTile.GetComponent<Tile>().color = tileColor.blue;
                     previousTile.GetComponent<Tile>().locationID = currentTile.GetComponent<Tile>().locationID;
                     previousTile.GetComponent<Tile>().tileID = currentTile.GetComponent<Tile>().tileID;
@@ -273,10 +273,11 @@ public partial class Level : MonoBehaviour
     /// </summary>
     void findWarpPaths()
     {
-        // One storage slot is shared by all three colours. It holds the cell of the most recent
-        // first warp found, so the pairing is only right if each colour's second warp comes before
-        // the next colour's first warp in board order.
+        // Each colour has its own storage slot, holding the cell of that colour's first warp, so
+        // warps of other colours between the two do not break the pairing.
         int warpLocationStorageBin = 0;
+        int orangeWarpLocationStorageBin = 0;
+        int yellowWarpLocationStorageBin = 0;
         for (int counter = 0; counter < worldArray.Length; counter++)
         {
             if (worldArray[counter] == 90 || worldArray[counter] == 91 || worldArray[counter] == 92 || worldArray[counter] == 93)
@@ -297,20 +298,20 @@ public partial class Level : MonoBehaviour
             // warp is treated as a partner of whatever the slot still holds.
             if (worldArray[counter] == 110 || worldArray[counter] == 111 || worldArray[counter] == 112 || worldArray[counter] == 113)
             {
-                if (!orangeWarpEntrance) { orangeWarpEntrance = true; warpLocationStorageBin = counter; }
+                if (!orangeWarpEntrance) { orangeWarpEntrance = true; orangeWarpLocationStorageBin = counter; }
                 if (orangeWarpEntrance)
                 {
-                    GameObject.Find(counter.ToString()).GetComponent<Tile>().warpLocation = warpLocationStorageBin;
-                    GameObject.Find(warpLocationStorageBin.ToString()).GetComponent<Tile>().warpLocation = counter;
+                    GameObject.Find(counter.ToString()).GetComponent<Tile>().warpLocation = orangeWarpLocationStorageBin;
+                    GameObject.Find(orangeWarpLocationStorageBin.ToString()).GetComponent<Tile>().warpLocation = counter;
                 }
             }
             if (worldArray[counter] == 130 || worldArray[counter] == 131 || worldArray[counter] == 132 || worldArray[counter] == 133)
             {
-                if (!yellowWarpEntrance) { yellowWarpEntrance = true; warpLocationStorageBin = counter; }
+                if (!yellowWarpEntrance) { yellowWarpEntrance = true; yellowWarpLocationStorageBin = counter; }
                 if (yellowWarpEntrance)
                 {
-                    GameObject.Find(counter.ToString()).GetComponent<Tile>().warpLocation = warpLocationStorageBin;
-                    GameObject.Find(warpLocationStorageBin.ToString()).GetComponent<Tile>().warpLocation = counter;
+                    GameObject.Find(counter.ToString()).GetComponent<Tile>().warpLocation = yellowWarpLocationStorageBin;
+                    GameObject.Find(yellowWarpLocationStorageBin.ToString()).GetComponent<Tile>().warpLocation = counter;
                 }
             }
 

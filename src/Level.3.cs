@@ -2610,8 +2610,8 @@ public partial class Level : MonoBehaviour
 				break;
 			case 57:
 				if (previousTile.GetComponent<Tile> ().locationID == 31) {
-					nextTile.GetComponent<Tile> ().locationID = 57;
-					nextTile.GetComponent<Tile> ().tileID = worldArray [57];
+					nextTile.GetComponent<Tile> ().locationID = 56;
+					nextTile.GetComponent<Tile> ().tileID = worldArray [56];
 					previousTile.GetComponent<Tile> ().adjustedLocation = -12;
 				}
 				if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile> ().locationID) {

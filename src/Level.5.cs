@@ -29,9 +29,8 @@ public partial class Level : MonoBehaviour {
 				// From here on the tile argument supplies only the tileID, because all cell tests
 				// use currentTile.
 				sid = currentTile.GetComponent<Tile> ().locationID;
-				// In these cells the two ifs compare previousTile with different ids, so for cells
-				// other than 4 at most one of them assigns. A previous cell matching neither keeps
-				// 0.
+				// In these cells the two ifs compare previousTile with different ids, so at most one
+				// of them assigns. A previous cell matching neither keeps 0.
 				switch (sid) {
 					case 48 : {
 						if (previousTile.GetComponent<Tile>().locationID == 4) {
@@ -130,8 +129,7 @@ public partial class Level : MonoBehaviour {
 					case 4 : {
 						if (previousTile.GetComponent<Tile>().locationID == 184) {
 							edge = -12;
-						}
-						if (previousTile.GetComponent<Tile>().locationID == 48) {
+						} else if (previousTile.GetComponent<Tile>().locationID == 48) {
 							edge = 12;
 						} else {
 							edge = 0;
@@ -2147,8 +2145,7 @@ public partial class Level : MonoBehaviour {
 					case 40 : {
 						if (previousTile.GetComponent<Tile>().locationID == 51) {
 							edge = -1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
 
 							edge = -12;
 						} else {
@@ -2160,8 +2157,7 @@ public partial class Level : MonoBehaviour {
 					case 43 : {
 						if (previousTile.GetComponent<Tile>().locationID == 56) {
 							edge = 1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -12;
 						} else {
 							edge = 0;
@@ -2195,8 +2191,7 @@ public partial class Level : MonoBehaviour {
 					case 49 : {
 						if (previousTile.GetComponent<Tile>().locationID == 16) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2207,8 +2202,7 @@ public partial class Level : MonoBehaviour {
 					case 50 : {
 						if (previousTile.GetComponent<Tile>().locationID == 28) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2219,8 +2213,7 @@ public partial class Level : MonoBehaviour {
 					case 51 : {
 						if (previousTile.GetComponent<Tile>().locationID == 40) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2231,8 +2224,7 @@ public partial class Level : MonoBehaviour {
 					case 56 : {
 						if (previousTile.GetComponent<Tile>().locationID == 43) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2243,8 +2235,7 @@ public partial class Level : MonoBehaviour {
 					case 57 : {
 						if (previousTile.GetComponent<Tile>().locationID == 31) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2255,8 +2246,7 @@ public partial class Level : MonoBehaviour {
 					case 58 : {
 						if (previousTile.GetComponent<Tile>().locationID == 19) {
 							edge = -12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2286,8 +2276,7 @@ public partial class Level : MonoBehaviour {
 					case 60 : {
 						if (previousTile.GetComponent<Tile>().locationID == 172) {
 							edge = -1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2298,8 +2287,7 @@ public partial class Level : MonoBehaviour {
 					case 83 : {
 						if (previousTile.GetComponent<Tile>().locationID == 163) {
 							edge = 1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2330,8 +2318,7 @@ public partial class Level : MonoBehaviour {
 					case 85 : {
 						if (previousTile.GetComponent<Tile>().locationID == 124) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2342,8 +2329,7 @@ public partial class Level : MonoBehaviour {
 					case 86 : {
 						if (previousTile.GetComponent<Tile>().locationID == 112) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2354,8 +2340,7 @@ public partial class Level : MonoBehaviour {
 					case 87 : {
 						if (previousTile.GetComponent<Tile>().locationID == 100) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = -1;
 						} else {
 							edge = 0;
@@ -2366,8 +2351,7 @@ public partial class Level : MonoBehaviour {
 					case 92 : {
 						if (previousTile.GetComponent<Tile>().locationID == 103) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2378,8 +2362,7 @@ public partial class Level : MonoBehaviour {
 					case 93 : {
 						if (previousTile.GetComponent<Tile>().locationID == 115) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2390,8 +2373,7 @@ public partial class Level : MonoBehaviour {
 					case 94 : {
 						if (previousTile.GetComponent<Tile>().locationID == 127) {
 							edge = 12;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 12 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 1;
 						} else {
 							edge = 0;
@@ -2421,8 +2403,7 @@ public partial class Level : MonoBehaviour {
 					case 100 : {
 						if (previousTile.GetComponent<Tile>().locationID == 87) {
 							edge = -1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID + 1 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 12;
 						} else {
 							edge = 0;
@@ -2433,8 +2414,7 @@ public partial class Level : MonoBehaviour {
 					case 103 : {
 						if (previousTile.GetComponent<Tile>().locationID == 92) {
 							edge = 1;
-						}
-						if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
+						} else if (currentTile.GetComponent<Tile> ().locationID - 1 == previousTile.GetComponent<Tile>().locationID) {
 							edge = 12;
 						} else {
 							edge = 0;
@@ -2479,8 +2459,7 @@ public partial class Level : MonoBehaviour {
 							case 6 : {
 								if (previousTile.GetComponent<Tile>().locationID == 186) {
 									edge = -12;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 12
+								} else if (currentTile.GetComponent<Tile> ().locationID + 12
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2510,8 +2489,7 @@ public partial class Level : MonoBehaviour {
 							case 16 : {
 								if (previousTile.GetComponent<Tile>().locationID == 49) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2522,8 +2500,7 @@ public partial class Level : MonoBehaviour {
 							case 19 : {
 								if (previousTile.GetComponent<Tile>().locationID == 58) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2534,8 +2511,7 @@ public partial class Level : MonoBehaviour {
 							case 28 : {
 								if (previousTile.GetComponent<Tile>().locationID == 50) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2546,8 +2522,7 @@ public partial class Level : MonoBehaviour {
 							case 31 : {
 								if (previousTile.GetComponent<Tile>().locationID == 57) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2558,8 +2533,7 @@ public partial class Level : MonoBehaviour {
 							case 112 : {
 								if (previousTile.GetComponent<Tile>().locationID == 86) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2570,8 +2544,7 @@ public partial class Level : MonoBehaviour {
 							case 115 : {
 								if (previousTile.GetComponent<Tile>().locationID == 93) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2582,8 +2555,7 @@ public partial class Level : MonoBehaviour {
 							case 124 : {
 								if (previousTile.GetComponent<Tile>().locationID == 85) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2594,8 +2566,7 @@ public partial class Level : MonoBehaviour {
 							case 127 : {
 								if (previousTile.GetComponent<Tile>().locationID == 94) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2606,8 +2577,7 @@ public partial class Level : MonoBehaviour {
 							case 136 : {
 								if (previousTile.GetComponent<Tile>().locationID == 84) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2618,8 +2588,7 @@ public partial class Level : MonoBehaviour {
 							case 139 : {
 								if (previousTile.GetComponent<Tile>().locationID == 95) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 12;
 								} else {
@@ -2630,8 +2599,7 @@ public partial class Level : MonoBehaviour {
 							case 148 : {
 								if (previousTile.GetComponent<Tile>().locationID == 84) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -1;
 								} else {
@@ -2642,8 +2610,7 @@ public partial class Level : MonoBehaviour {
 							case 151 : {
 								if (previousTile.GetComponent<Tile>().locationID == 95) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 1;
 								} else {
@@ -2654,8 +2621,7 @@ public partial class Level : MonoBehaviour {
 							case 160 : {
 								if (previousTile.GetComponent<Tile>().locationID == 72) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -1;
 								} else {
@@ -2666,8 +2632,7 @@ public partial class Level : MonoBehaviour {
 							case 163 : {
 								if (previousTile.GetComponent<Tile>().locationID == 83) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 1;
 								} else {
@@ -2678,8 +2643,7 @@ public partial class Level : MonoBehaviour {
 							case 172 : {
 								if (previousTile.GetComponent<Tile>().locationID == 60) {
 									edge = -1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID + 1
+								} else if (currentTile.GetComponent<Tile> ().locationID + 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -1;
 								} else {
@@ -2690,8 +2654,7 @@ public partial class Level : MonoBehaviour {
 							case 175 : {
 								if (previousTile.GetComponent<Tile>().locationID == 71) {
 									edge = 1;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 1
+								} else if (currentTile.GetComponent<Tile> ().locationID - 1
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = 1;
 								} else {
@@ -2721,8 +2684,7 @@ public partial class Level : MonoBehaviour {
 							case 185 : {
 								if (previousTile.GetComponent<Tile>().locationID == 5) {
 									edge = 12;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 12
+								} else if (currentTile.GetComponent<Tile> ().locationID - 12
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2733,8 +2695,7 @@ public partial class Level : MonoBehaviour {
 							case 186 : {
 								if (previousTile.GetComponent<Tile>().locationID == 6) {
 									edge = 12;
-								}
-								if (currentTile.GetComponent<Tile> ().locationID - 12
+								} else if (currentTile.GetComponent<Tile> ().locationID - 12
 									== previousTile.GetComponent<Tile>().locationID) {
 									edge = -12;
 								} else {
@@ -2766,8 +2727,7 @@ public partial class Level : MonoBehaviour {
 									case 71 : {
 										if (previousTile.GetComponent<Tile>().locationID == 175) {
 											edge = 1;
-										}
-										if (currentTile.GetComponent<Tile> ().locationID - 1
+										} else if (currentTile.GetComponent<Tile> ().locationID - 1
 											== previousTile.GetComponent<Tile>().locationID) {
 											edge = 1;
 										} else {
@@ -2778,8 +2738,7 @@ public partial class Level : MonoBehaviour {
 									case 72 : {
 										if (previousTile.GetComponent<Tile>().locationID == 160) {
 											edge = -1;
-										}
-										if (currentTile.GetComponent<Tile> ().locationID + 1
+										} else if (currentTile.GetComponent<Tile> ().locationID + 1
 											== previousTile.GetComponent<Tile>().locationID) {
 											edge = -1;
 										} else {

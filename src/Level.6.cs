@@ -12,7 +12,7 @@ public partial class Level : MonoBehaviour
 		if (0 <= location && location < worldArray.Length) {
 			return worldArray [location];
 		} 
-		else if (location > worldArray.Length) {
+		else if (location >= worldArray.Length) {
 			return worldArray [location - 12 - 180];
 		}
 		else if (location < 0) {

@@ -352,7 +352,7 @@ public partial class Level : MonoBehaviour
 			}
 				// The button flag is cleared as soon as a solve starts, and run blocks any later
 				// presses, so one level load runs one solve.
-				if (Input.GetKey(KeyCode.Space) || solveObj.GetComponent<ButtonSolve>().solve)
+				if (Input.GetKey(KeyCode.Space) || (solveObj && solveObj.GetComponent<ButtonSolve>().solve))
 				{
 					if(!run)
 					{
