@@ -21,7 +21,7 @@ public class Level2Help : MonoBehaviour
 	{
 		if (!screen1) 
 		{
-			screen1 = GameObject.Find("Screen1");
+			screen1 = GameObject.Find("Level2Screen1");
 		}
 		
 		if (!gameMan) 
