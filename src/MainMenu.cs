@@ -165,7 +165,7 @@ public class MainMenu : MonoBehaviour
 	// Swaps from main menu to options menu on options button click
 	public void LoadOptions(){
 		mainMenuContainer.transform.position		= new Vector3(mainMenuContainer.transform.position.x, OFFSCREEN, mainMenuContainer.transform.position.z);
-		optionsMenuContainer.transform.position		= new Vector3(achievementMenuContainer.transform.position.x, ACHIEVEMENT_Y_IN, achievementMenuContainer.transform.position.z);
+		optionsMenuContainer.transform.position		= new Vector3(optionsMenuContainer.transform.position.x, ACHIEVEMENT_Y_IN, optionsMenuContainer.transform.position.z);
 		location									= 4;
 		mouseLock									= true;
 	}
@@ -196,7 +196,7 @@ public class MainMenu : MonoBehaviour
 		// From options to main menu
 		else if(location == 4){
 			mainMenuContainer.transform.position		= new Vector3(mainMenuContainer.transform.position.x, MENU_Y_IN, mainMenuContainer.transform.position.z);
-			optionsMenuContainer.transform.position		= new Vector3(achievementMenuContainer.transform.position.x, OFFSCREEN, achievementMenuContainer.transform.position.z);
+			optionsMenuContainer.transform.position		= new Vector3(optionsMenuContainer.transform.position.x, OFFSCREEN, optionsMenuContainer.transform.position.z);
 			location									= 1;
 			mouseLock									= true;
 		}
