@@ -190,14 +190,14 @@ public class MainMenu : MonoBehaviour
 		else if(location == 3){
 			mainMenuContainer.transform.position		= new Vector3(mainMenuContainer.transform.position.x, MENU_Y_IN, mainMenuContainer.transform.position.z);
 			achievementMenuContainer.transform.position	= new Vector3(achievementMenuContainer.transform.position.x, OFFSCREEN, achievementMenuContainer.transform.position.z);
-			location									= 1;
+			location									= 0;
 			mouseLock									= true;
 		}
 		// From options to main menu
 		else if(location == 4){
 			mainMenuContainer.transform.position		= new Vector3(mainMenuContainer.transform.position.x, MENU_Y_IN, mainMenuContainer.transform.position.z);
 			optionsMenuContainer.transform.position		= new Vector3(optionsMenuContainer.transform.position.x, OFFSCREEN, optionsMenuContainer.transform.position.z);
-			location									= 1;
+			location									= 0;
 			mouseLock									= true;
 		}
 	}
