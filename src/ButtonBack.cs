@@ -47,7 +47,7 @@ public class ButtonBack : MonoBehaviour {
 			decreasing = true;
 		Color temp = renderer.material.GetColor("_TintColor");
 		renderer.material.SetColor("_TintColor", new Color(temp.r,temp.g,temp.b,1 * (timer/MaxTime) * 0.25f));		
-		if(Input.GetMouseButton(0)){
+		if(Input.GetMouseButton(0) && !transition){
 			audio.Play();
 			transition = true;
 
