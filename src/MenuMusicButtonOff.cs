@@ -45,8 +45,8 @@ public class MenuMusicButtonOff : MonoBehaviour
 			musicOn.GetComponent<MenuMusicButtonOn>().Trigger();
 			if(gameMan){
 				gameMan.GetComponent<GameManager>().PauseMusic();
+				gameMan.GetComponent<ButtonClick>().PlayClick();
 			}
-			gameMan.GetComponent<ButtonClick>().PlayClick();
 		}
 	}
 	
