@@ -313,11 +313,14 @@ public class PlayerProfile : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// A second award before the first fades replaces the reference, so the older pop-up is no
-	/// longer faded or destroyed here.
+	/// A second award before the first fades destroys the older pop-up and takes its place.
 	/// </summary>
 	void PopUpAchievement(Material mat)
 	{
+		if(achievement != null)
+		{
+			Destroy(achievement);
+		}
 		achievement =  (GameObject)Instantiate(achievPFB, new Vector3(-1f, -10.82178f, -5.820146f),  Quaternion.identity);
 		achievement.renderer.material = mat;
 		// Parenting to the main camera keeps the pop-up fixed in view while the camera moves.
