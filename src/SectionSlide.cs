@@ -139,7 +139,7 @@ public class SectionSlide : MonoBehaviour {
                 // A factor of deltaTime * 3 covers about 5% of the remaining gap per frame at 60
                 // fps.
                 transform.position = Vector3.Lerp(transform.position, newPosition, Time.deltaTime * 3f);
-                float dist = Mathf.Abs(Mathf.Abs(transform.position.x) - Mathf.Abs(xTarget));
+                float dist = Mathf.Abs(transform.position.x - xTarget);
                 // Snaps exactly onto the target, because the lerp never fully arrives. SetTargetX
                 // needs an exact landing before it takes another step.
                 if (dist < CLOSE_ENOUGH)
