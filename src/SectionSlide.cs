@@ -190,12 +190,12 @@ public class SectionSlide : MonoBehaviour {
             // A new step starts only once the previous one has landed on xTarget. A press during a
             // move jumps straight to the pending target instead.
             if (dist < 0.0001f) {
-                currentSection -= direction;
                 if (direction == -1)
                 {
                     if (transform.position.x > xMin + CLOSE_ENOUGH)
                     {
                         xTarget = transform.position.x - X_MOVEMENT;
+                        currentSection -= direction;
                     }
                 }
                 else
@@ -203,6 +203,7 @@ public class SectionSlide : MonoBehaviour {
                     if (transform.position.x < xMax - CLOSE_ENOUGH)
                     {
                         xTarget = transform.position.x + X_MOVEMENT;
+                        currentSection -= direction;
                     }
                 }
             }
