@@ -28,8 +28,8 @@ public class ScrollArrowDown : MonoBehaviour {
 		Vector3 temp = scale * 1.1f;
 		transform.localScale = temp;
 		float testSpeed = 0;
-		// List is found in Update, so hovering before the first Update throws on a null reference.
-		if (list.transform.position.y >= minHeight ){
+		// List is found in Update, so hovering before the first Update scrolls nothing.
+		if (list && list.transform.position.y >= minHeight ){
 			if (Input.GetMouseButton(0)){
 				testSpeed = speed * 4;
 			} else {

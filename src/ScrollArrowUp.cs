@@ -27,8 +27,8 @@ public class ScrollArrowUp : MonoBehaviour {
 		Vector3 temp = scale * 1.1f;
 		transform.localScale = temp;
 		float testSpeed = 0;
-		// List is found in Update, so hovering before the first Update throws on a null reference.
-		if (list.transform.position.y <= maxHeight){
+		// List is found in Update, so hovering before the first Update scrolls nothing.
+		if (list && list.transform.position.y <= maxHeight){
 			if (Input.GetMouseButton(0)){
 				testSpeed = speed*4;
 			} else {
