@@ -328,13 +328,13 @@ public class Tile : MonoBehaviour {
 				if(locationID > 4)
 				{
 					upLocked = locationID - 4;
-					bool keepGoing = false;
-					while(upLocked > 0 && !keepGoing)
+					bool stop = false;
+					while(upLocked > 0 && !stop)
 					{
 						int tempState = GameObject.Find (transform.parent.parent.name).GetComponent<Face>().stateArray[upLocked - 1];
 						
 						if(tempState != 0)
-							keepGoing = true;
+							stop = true;
 						else
 							upLocked = upLocked - 4;
 					}
@@ -354,13 +354,13 @@ public class Tile : MonoBehaviour {
 				if (locationID < 13)
 				{
 					downLocked = locationID + 4;
-					bool keepGoing = false;
-					while(downLocked <= 16 && !keepGoing)
+					bool stop = false;
+					while(downLocked <= 16 && !stop)
 					{
 						int tempState = GameObject.Find (transform.parent.parent.name).GetComponent<Face>().stateArray[downLocked - 1];
 						
 						if(tempState != 0)
-							keepGoing = true;
+							stop = true;
 						else
 							downLocked = downLocked + 4;
 					}
@@ -383,21 +383,21 @@ public class Tile : MonoBehaviour {
 				}
 				else
 				{
-					bool keepGoing = false;
+					bool stop = false;
 					leftLocked = locationID - 1;
-					while(!keepGoing)
+					while(!stop)
 					{
 						if(leftLocked % 4 == 0)
 						{
 							leftLocked = 0;
-							keepGoing = true;
+							stop = true;
 						}
 						else
 						{
 							int tempState = GameObject.Find (transform.parent.parent.name).GetComponent<Face>().stateArray[leftLocked - 1];
 							if(tempState != 0)
 							{
-								keepGoing = true;
+								stop = true;
 							}
 							else
 							{
@@ -415,14 +415,14 @@ public class Tile : MonoBehaviour {
 				}
 				else
 				{
-					bool keepGoing = false;
+					bool stop = false;
 					rightLocked = locationID + 1;
-					while(!keepGoing)
+					while(!stop)
 					{
 						if(rightLocked % 4 == 1)
 						{
 							rightLocked = 0;
-							keepGoing = true;
+							stop = true;
 						}
 						else
 						{
@@ -430,7 +430,7 @@ public class Tile : MonoBehaviour {
 							
 							if(tempState != 0)
 							{
-								keepGoing = true;
+								stop = true;
 							}
 							else
 							{
