@@ -28,8 +28,7 @@ public class LevelCube : MonoBehaviour
 		}
 
 		if (Application.loadedLevelName == "LevelSelect-Stage1") {
-			Quaternion temp = transform.rotation;
-			Vector3 tilt = temp.eulerAngles;
+			Vector3 tilt = transform.rotation.eulerAngles;
 						
 			if (tilt.x < -100)
 			{

@@ -296,8 +296,7 @@ public class Tile : MonoBehaviour {
 			{
 				unMoved = false;
 				
-				Vector3 curScreenPoint	   = Input.mousePosition;
-				Vector3 mouseScreenPos = new Vector3( curScreenPoint.x, Input.mousePosition.y, screenPoint.z );
+				Vector3 mouseScreenPos = new Vector3( Input.mousePosition.x, Input.mousePosition.y, screenPoint.z );
 				
 				Vector3 curPosition = UnityEngine.Camera.main.ScreenToWorldPoint( mouseScreenPos );
 				
@@ -440,8 +439,7 @@ public class Tile : MonoBehaviour {
 					}
 				}
 				
-				Vector3 r = Camera.main.GetComponent<Camera>().transform.rotation.eulerAngles;
-				float angle = r.y;
+				float angle = Camera.main.GetComponent<Camera>().transform.rotation.eulerAngles.y;
 				
 				int tempVal = 0;
 				
