@@ -298,7 +298,7 @@ public class Tile : MonoBehaviour {
 				
 				Vector3 mouseScreenPos = new Vector3( Input.mousePosition.x, Input.mousePosition.y, screenPoint.z );
 				
-				Vector3 curPosition = UnityEngine.Camera.main.ScreenToWorldPoint( mouseScreenPos );
+				Vector3 curPosition = Camera.main.ScreenToWorldPoint( mouseScreenPos );
 				
 				//test for drag range
 				//offset X and offset Y
@@ -439,7 +439,7 @@ public class Tile : MonoBehaviour {
 					}
 				}
 				
-				float angle = Camera.main.GetComponent<Camera>().transform.rotation.eulerAngles.y;
+				float angle = Camera.main.transform.rotation.eulerAngles.y;
 				
 				int tempVal = 0;
 				
