@@ -865,7 +865,6 @@ public class Face : MonoBehaviour{
 				// prefab's name is lost.
 				if(o){
 					o.name = "Tile";
-					o.GetComponent<Tile>().locationID = o.GetComponent<Tile>().locationID;
 					// Only the local turn about Y is stored, not the slot's or the face's
 					// rotation. For example, code 51 stores Euler(0,270,0).
 					o.GetComponent<Tile>().originalRotation = Quaternion.Euler(new Vector3(0, degrees, 0)) ;
