@@ -74,11 +74,11 @@ public class ToolTip : MonoBehaviour {
 				// just in front of the view; with the camera 10 units away it ends 0.6 along that
 				// line.
 				Vector3 temp = GameObject.Find("Cube").gameObject.transform.position;
-				Vector3 raud = Camera.main.transform.position - temp;
+				Vector3 toCamera = Camera.main.transform.position - temp;
 				
-				raud.Normalize();
-				raud *= 0.6f;
-				GameObject.Find("ToolTipContainer(Clone)").gameObject.transform.position = Camera.main.transform.position - raud;
+				toCamera.Normalize();
+				toCamera *= 0.6f;
+				GameObject.Find("ToolTipContainer(Clone)").gameObject.transform.position = Camera.main.transform.position - toCamera;
 			}
 		
 			toolTipNext = GameObject.Find("ToolTipNext");
