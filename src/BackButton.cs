@@ -25,8 +25,7 @@ public class BackButton : MonoBehaviour
 	
 	void OnMouseOver()
 	{
-		Vector3 newScale = scale*1.1f; 
-    	transform.localScale = newScale;	
+    	transform.localScale = scale*1.1f;
 
     	// Clicks are ignored while MainMenu holds the mouse lock.
     	if (Input.GetMouseButton(0) && ! mainMenu.GetComponent<MainMenu>().GetMouseLock())

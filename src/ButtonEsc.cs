@@ -30,8 +30,7 @@ public class ButtonEsc : MonoBehaviour {
 	void OnMouseOver (){
 		// Hovering and clicking are ignored while the menu lock is set.
 		if (!gameManage.GetComponent<GameManager> ().GetMenuLock () && !clickWait) {
-			Vector3 enlarge = scale * 1.1f;
-			transform.localScale = enlarge;
+			transform.localScale = scale * 1.1f;
 			if (Input.GetMouseButton (0)) {
 				bool run = Camera.mainCamera.GetComponent<Level> ().GetRun();
 				// The menu opens only when the level is not running, the background is not

@@ -17,8 +17,7 @@ public class ButtonFailRestart : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 
 
 		// Acts only while the parent InGameMenu is active.

@@ -18,8 +18,7 @@ public class ButtonGUIGeneric : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;		
+		transform.localScale = scale * 1.1f;
 		if (transform.parent.GetComponent<InGameMenu>().active&&Input.GetMouseButton (0)) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			// The name selects the action: "Menu" loads scene 1, "Next" the following index, and

@@ -16,8 +16,7 @@ public class ButtonGUIReturn : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;		
+		transform.localScale = scale * 1.1f;
 		// Closes the parent menu and resumes the timer. This does not check whether that menu is
 		// active.
 		if (Input.GetMouseButton(0)) {

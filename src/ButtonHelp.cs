@@ -19,8 +19,7 @@ public class ButtonHelp : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		if (Input.GetMouseButton (0)) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			transform.parent.GetComponent<InGameMenu>().Deactivate();

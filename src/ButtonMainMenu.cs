@@ -17,8 +17,7 @@ public class ButtonMainMenu : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		// Any held left button while hovering loads scene 1 and plays the click.
 		if (Input.GetMouseButton (0)) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();

@@ -18,8 +18,7 @@ public class ButtonNext : MonoBehaviour {
 	
 	void OnMouseOver (){
 		if (transform.parent.GetComponent<InGameMenu>().active) {
-			Vector3 enlarge = scale * 1.1f;
-			transform.localScale = enlarge;
+			transform.localScale = scale * 1.1f;
 			if (Input.GetMouseButton (0)) {
 				gameMan.GetComponent<ButtonClick> ().PlayClick ();
 				// The menu lock is released before the load.

@@ -15,8 +15,7 @@ public class ButtonRestart : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0)){
 			// Clears nonRestartSolves, the timer and the menu lock before reloading the current
 			// scene by index.

@@ -26,8 +26,7 @@ public class ButtonRetry : MonoBehaviour {
 	void OnMouseOver (){
 		// Needs the GameManager to be found and the menu unlocked.
 		if (gameMan && !gameMan.GetComponent<GameManager> ().GetMenuLock () && !clickWait) {
-			Vector3 enlarge = scale * 1.1f;
-			transform.localScale = enlarge;
+			transform.localScale = scale * 1.1f;
 			if (Input.GetMouseButton (0)) {
 				bool run = Camera.mainCamera.GetComponent<Level> ().GetRun();
 				// The retry menu opens and the timer stops only while the level is not running.

@@ -17,8 +17,7 @@ public class ButtonRetryNo : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		// Closes the retry menu and resumes the timer. This does not check whether the menu is
 		// active.
 		if (Input.GetMouseButton (0)) {

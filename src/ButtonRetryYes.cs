@@ -17,8 +17,7 @@ public class ButtonRetryYes : MonoBehaviour {
 	}
 	
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		if (Input.GetMouseButton (0)) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			gameMan.GetComponent<GameManager> ().nonRestartSolves = 0;

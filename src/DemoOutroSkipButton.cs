@@ -15,8 +15,7 @@ public class DemoOutroSkipButton : MonoBehaviour {
 	}
  
 	void OnMouseOver (){
-		Vector3 enlarge = scale * 1.1f;
-		transform.localScale = enlarge;
+		transform.localScale = scale * 1.1f;
 		// Any held left button while hovering loads scene 1.
 		if(Input.GetMouseButton(0)){
 			Application.LoadLevel(1);

@@ -29,8 +29,7 @@ public class Level4HelpPlayButton : MonoBehaviour
 	{
 		if (helpScreens.GetComponent<Level4Help> ().GetActive ()) 
 		{
-			Vector3 temp = scale * 1.1f;
-			transform.localScale = temp;
+			transform.localScale = scale * 1.1f;
 			if (Input.GetMouseButton (0)) 
 			{
 				gameMan.GetComponent<ButtonClick>().PlayClick();

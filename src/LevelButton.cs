@@ -40,8 +40,7 @@ public class LevelButton : MonoBehaviour {
 	{
        if (! locked)
        {
-			Vector3 newScale = scale*1.1f; 
-    		transform.localScale = newScale;	
+    		transform.localScale = scale*1.1f;
        }
 
        if (! mainMenu.GetComponent<MainMenu>().GetMouseLock())

@@ -32,8 +32,7 @@ public class LevelHelpNextButton : MonoBehaviour
 	{
 		if (helpScreens.GetComponent<Level1Help> ().GetActive ()) 
 		{
-			Vector3 temp = scale * 1.1f;
-			transform.localScale = temp;
+			transform.localScale = scale * 1.1f;
 			
 			// mouseDown allows one Next per press. It clears only when the button is released
 			// while still hovered.

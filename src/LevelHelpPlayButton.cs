@@ -28,8 +28,7 @@ public class LevelHelpPlayButton : MonoBehaviour
 	{
 		if (helpScreens.GetComponent<Level1Help> ().GetActive ()) 
 		{
-			Vector3 temp = scale * 1.1f;
-			transform.localScale = temp;
+			transform.localScale = scale * 1.1f;
 			if (Input.GetMouseButton (0)) 
 			{
 				gameMan.GetComponent<ButtonClick>().PlayClick();

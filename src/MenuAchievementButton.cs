@@ -26,8 +26,7 @@ public class MenuAchievementButton : MonoBehaviour
 	/// first so the held press fires once.
 	/// </summary>
 	void OnMouseOver(){
-		Vector3 newScale	= scale * 1.1f;
-		transform.localScale = newScale;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0) && !mainMenu.GetComponent<MainMenu>().GetMouseLock()){
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			mainMenu.GetComponent<MainMenu>().SetMouseLock(true);

@@ -37,8 +37,7 @@ public class MenuMusicButtonOff : MonoBehaviour
 	}
 	
 	void OnMouseOver(){
-		Vector3 newScale	= scale * 1.1f;
-		transform.localScale = newScale;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0) && !active){
 			active				= true;
 			renderer.material	= altMat;

@@ -37,8 +37,7 @@ public class MenuMusicButtonOn : MonoBehaviour
 	}
 	
 	void OnMouseOver(){
-		Vector3 newScale	= scale * 1.1f;
-		transform.localScale = newScale;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0) && !active){
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			active				= true;

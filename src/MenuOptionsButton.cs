@@ -26,8 +26,7 @@ public class MenuOptionsButton : MonoBehaviour
 	/// check here.
 	/// </summary>
 	void OnMouseOver(){
-		Vector3 newScale	= scale * 1.1f;
-		transform.localScale = newScale;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0)){
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			mainMenu.GetComponent<MainMenu>().SetMouseLock(true);

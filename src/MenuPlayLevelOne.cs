@@ -22,8 +22,7 @@ public class MenuPlayLevelOne : MonoBehaviour
 	}
 	
 	void OnMouseOver(){
-		Vector3 newScale	= scale * 1.1f;
-		transform.localScale = newScale;
+		transform.localScale = scale * 1.1f;
 		if(Input.GetMouseButton(0)){
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			mainMenu.GetComponent<MainMenu>().SetMouseLock(true);

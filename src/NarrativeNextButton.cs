@@ -26,8 +26,7 @@ public class NarrativeNextButton : MonoBehaviour {
     }
 
     void OnMouseOver () {
-        Vector3 grown = scale * 1.1f;
-        transform.localScale = grown;
+        transform.localScale = scale * 1.1f;
 		// One press gives one Next. Holding does not repeat until OnMouseUp clears mouseDown.
 		if (Input.GetMouseButton (0) && !mouseDown) {
             gameMan.GetComponent<ButtonClick>().PlayClick();

@@ -27,8 +27,7 @@ public class NarrativeSkipButton : MonoBehaviour {
 
     void OnMouseOver()
     {
-        Vector3 grown = scale * 1.1f;
-        transform.localScale = grown;
+        transform.localScale = scale * 1.1f;
         // One press gives one Skip. Holding does not repeat until OnMouseUp clears mouseDown.
         if (Input.GetMouseButton(0) && !mouseDown)
         {

@@ -31,8 +31,7 @@ public class OpenWebPageButton : MonoBehaviour {
 
     void OnMouseOver()
     {
-        Vector3 grown = scale * 1.1f;
-        transform.localScale = grown;
+        transform.localScale = scale * 1.1f;
         // The scene object named GameManager is found lazily in Update, so a press in the first
         // frames can arrive before it is set.
         if (Input.GetMouseButton(0) && !mainMenu.GetComponent<MainMenu>().GetMouseLock())

@@ -23,8 +23,7 @@ public class OutroNextButton : MonoBehaviour {
 
     void OnMouseOver()
     {
-        Vector3 grown = scale * 1.1f;
-        transform.localScale = grown;
+        transform.localScale = scale * 1.1f;
         // One press gives one Next. Unlike the narrative buttons, no click sound plays here.
         if (Input.GetMouseButton(0) && !mouseDown)
         {

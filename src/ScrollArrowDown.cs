@@ -25,8 +25,7 @@ public class ScrollArrowDown : MonoBehaviour {
 	
 	void OnMouseOver(){
 		// Enlarges from the size saved in Start, so repeated frames do not compound the scale.
-		Vector3 temp = scale * 1.1f;
-		transform.localScale = temp;
+		transform.localScale = scale * 1.1f;
 		float testSpeed = 0;
 		// List is found in Update, so hovering before the first Update scrolls nothing.
 		if (list && list.transform.position.y >= minHeight ){

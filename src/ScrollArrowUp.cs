@@ -24,8 +24,7 @@ public class ScrollArrowUp : MonoBehaviour {
 	}
 	
 	void OnMouseOver(){
-		Vector3 temp = scale * 1.1f;
-		transform.localScale = temp;
+		transform.localScale = scale * 1.1f;
 		float testSpeed = 0;
 		// List is found in Update, so hovering before the first Update scrolls nothing.
 		if (list && list.transform.position.y <= maxHeight){

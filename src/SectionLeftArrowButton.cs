@@ -32,8 +32,7 @@ public class SectionLeftArrowButton : MonoBehaviour {
 	}
 
 	void OnMouseOver () {
-		Vector3 grown = scale * 1.1f;
-		transform.localScale = grown;
+		transform.localScale = scale * 1.1f;
 		if (Input.GetMouseButton (0) && !mainMenu.GetComponent<MainMenu>().GetMouseLock()) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			// Direction 1 makes the slider step its target right by X_MOVEMENT and lower its

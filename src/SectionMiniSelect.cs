@@ -40,8 +40,7 @@ public class SectionMiniSelect : MonoBehaviour {
             if (!selected)
             {
                 selected = true;
-                Vector3 grown = scale * 1.15f;
-                transform.localScale = grown;
+                transform.localScale = scale * 1.15f;
             }
         }
         else if (selected)
@@ -57,8 +56,7 @@ public class SectionMiniSelect : MonoBehaviour {
         {
             if (!locked)
             {
-                Vector3 grown = scale * 1.1f;
-                transform.localScale = grown;
+                transform.localScale = scale * 1.1f;
             }
             if (!mainMenu.GetComponent<MainMenu>().GetMouseLock())
             {

@@ -31,8 +31,7 @@ public class SectionRightArrowButton : MonoBehaviour {
 	}
 
 	void OnMouseOver () {
-		Vector3 grown = scale * 1.1f;
-		transform.localScale = grown;
+		transform.localScale = scale * 1.1f;
 		if (Input.GetMouseButton (0) && !mainMenu.GetComponent<MainMenu>().GetMouseLock()) {
 			gameMan.GetComponent<ButtonClick>().PlayClick();
 			// Direction -1 makes the slider step its target left by X_MOVEMENT and raise its

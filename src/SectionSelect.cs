@@ -40,8 +40,7 @@ public class SectionSelect : MonoBehaviour {
     {
         if (!locked)
         {
-            Vector3 grown = scale * 1.1f;
-            transform.localScale = grown;
+            transform.localScale = scale * 1.1f;
         }
         // Both branches need the mouse lock to be clear. Only the load branch sets it, so the
         // purchase branch does not block repeats.

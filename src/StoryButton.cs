@@ -18,8 +18,7 @@ public class StoryButton : MonoBehaviour {
 	}
 
 	void OnMouseOver () {
-		Vector3 grown = scale * 1.1f;
-		transform.localScale = grown;
+		transform.localScale = scale * 1.1f;
 	}
 
 	void OnMouseExit () {

@@ -26,9 +26,7 @@ public class ToolTipExit : MonoBehaviour {
 		{		
 			// Shrinks the button to 90% of its start scale as hover feedback; OnMouseExit restores
 			// it.
-			Vector3 tempScale = scale * 0.9f;
-			
-			transform.localScale = tempScale;
+			transform.localScale = scale * 0.9f;
 			
 			if(Input.GetMouseButton(0))
 			{

@@ -27,9 +27,7 @@ public class ToolTipNext : MonoBehaviour {
 	{
 		if(toolTip.GetComponent<ToolTip>().active)
 		{
-			Vector3 tempScale = scale * 0.9f;
-			
-			transform.localScale = tempScale;
+			transform.localScale = scale * 0.9f;
 			
 			// mouseDown makes a held button advance only once per press; it clears when the button
 			// is released while still hovering.
