@@ -29,13 +29,10 @@ public class MainMenuFade : MonoBehaviour {
                 {
                     alpha = 0f;
                 }
-                Color col;
-                Color temp = renderer.material.color;
-                col = new Color(temp.r,
-                                renderer.material.color.g,
-                                renderer.material.color.b,
-                                alpha);
-                renderer.material.color = col;
+                renderer.material.color = new Color(renderer.material.color.r,
+                                                    renderer.material.color.g,
+                                                    renderer.material.color.b,
+                                                    alpha);
             }
             else
             {

@@ -73,8 +73,7 @@ public class ToolTip : MonoBehaviour {
 				// Places the panel 0.6 units from the camera toward the "Cube" object, so it sits
 				// just in front of the view; with the camera 10 units away it ends 0.6 along that
 				// line.
-				Vector3 temp = GameObject.Find("Cube").gameObject.transform.position;
-				Vector3 toCamera = Camera.main.transform.position - temp;
+				Vector3 toCamera = Camera.main.transform.position - GameObject.Find("Cube").gameObject.transform.position;
 				
 				toCamera.Normalize();
 				toCamera *= 0.6f;
