@@ -57,7 +57,7 @@ public partial class Narrative : MonoBehaviour {
         // they are.
         if (currentScreen >= 0 && currentScreen <= 38)
         {
-            currentScreen = 39;
+            currentScreen = LAST_SCREEN;
         }
         SwitchScreen();
 	}

@@ -52,7 +52,7 @@ public partial class Outro : MonoBehaviour {
         // here.
         if (currentScreen >= 0 && currentScreen <= 32)
         {
-            playerProfile.GetComponent<PlayerProfile>().SetCurrentNarrScreen(33);
+            playerProfile.GetComponent<PlayerProfile>().SetCurrentNarrScreen(LAST_SCREEN);
         }
         SwitchScreen();
     }

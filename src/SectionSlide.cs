@@ -94,9 +94,9 @@ public class SectionSlide : MonoBehaviour {
             }
             if (velocity < 0)
             {
-                if (velocity < -15f)
+                if (velocity < -VELOCITY_MAX)
                 {
-                    velocity = -15f;
+                    velocity = -VELOCITY_MAX;
                 }
                 if (tempX > xMin)
                 {
