@@ -17,17 +17,17 @@ public partial class Level : MonoBehaviour
 	
 	//faces are where all arrays are set from init
 	public GameObject face1;
-	public int[] face1Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face1Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	public GameObject face2;
-	public int[] face2Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face2Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	public GameObject face3;
-	public int[] face3Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face3Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	public GameObject face4;
-	public int[] face4Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face4Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	public GameObject face5;
-	public int[] face5Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face5Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	public GameObject face6;
-	public int[] face6Array = {0,0,0x14,0,0,0,0,53,0,0x0C,0,0,0,0,0,51};
+	public int[] face6Array = {0,0,20,0,0,0,0,53,0,12,0,0,0,0,0,51};
 	
 	private GameObject cubeCenter;
 
