@@ -555,7 +555,7 @@ public partial class Level : MonoBehaviour
         // A fresh path is made for each solve, so the old trace is dropped.
         solvePath = new int[96];
 		solveIndex = 0;
-		bool RISE_of_ltl_jimmy = false;
+		bool result = false;
 		
 		CopyArraysToWorldArray();
 		
@@ -583,7 +583,7 @@ public partial class Level : MonoBehaviour
 	
 		findStart(1);
 		
-		return RISE_of_ltl_jimmy;
+		return result;
 		
 	}//end solveit
 	
