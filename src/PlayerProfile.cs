@@ -163,17 +163,17 @@ public class PlayerProfile : MonoBehaviour
 		// frame, so a full alpha of 1 fades in about one second.
 		if(achievTimer < 0 && achievement != null)
 		{
-			float newww = achievement.renderer.material.color.a - Time.deltaTime;
+			float newAlpha = achievement.renderer.material.color.a - Time.deltaTime;
 		
 			Color newColor = new Color(achievement.renderer.material.color.r,
 									   achievement.renderer.material.color.g,
 									   achievement.renderer.material.color.b,
-									   newww);
+									   newAlpha);
 				
 			achievement.renderer.material.color = newColor;
 			
 			// The timer goes back to 0 here so the fade branch stops once the pop-up is gone.
-			if(newww <= 0)
+			if(newAlpha <= 0)
 			{
 			Destroy(achievement);
 			achievTimer = 0;
