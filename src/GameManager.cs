@@ -273,9 +273,9 @@ public class GameManager : MonoBehaviour
 		if (IsPuzzle() && timerDisplay)
 		{
 			// Whole minutes and zero-padded seconds, e.g. 125.7 s gives "2:05".
-			int alpha = ((int)timeUsed / 60);
-			int beta = ((int)timeUsed % 60);
-			string temp = (alpha).ToString() + ":" + (beta).ToString("D2");
+			int minutes = ((int)timeUsed / 60);
+			int seconds = ((int)timeUsed % 60);
+			string temp = minutes.ToString() + ":" + seconds.ToString("D2");
 			
 			if (!levelObj)
 			{
