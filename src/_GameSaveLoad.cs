@@ -219,9 +219,7 @@ public class _GameSaveLoad : MonoBehaviour
 	{
 		// Profile fields are copied only when profileLoaded is 1; otherwise the previous myData is
 		// written again.
-		int tempStartLevelSelect = profileLoaded;
-		
-		switch(tempStartLevelSelect) {
+		switch(profileLoaded) {
 			case 1: {
 				myData._iUser.name = _Player.GetComponent<PlayerProfile>().name;
 				myData._iUser.levelBeaten = _Player.GetComponent<PlayerProfile>().levelsBeaten;
