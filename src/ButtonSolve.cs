@@ -29,8 +29,7 @@ public class ButtonSolve : MonoBehaviour {
 	
 	void OnMouseOver (){
 		if (gameMan && !gameMan.GetComponent<GameManager> ().GetMenuLock () && !clickWait) {
-			Vector3 enlarge = scale * 1.1f;
-			transform.localScale = enlarge;
+			transform.localScale = scale * 1.1f;
 			// Ignored while the background plane is rotating.
 			if (Input.GetMouseButton (0) && !backgroundUI.GetComponent<RotatePlane> ().GetRotate ()) {
 				bool run = Camera.mainCamera.GetComponent<Level> ().GetRun();
